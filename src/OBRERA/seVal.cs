@@ -1,0 +1,26 @@
+using System.Runtime.InteropServices;
+
+namespace evvera
+{
+    public class seVal
+    {
+        public bool valBool;
+
+        public int valInt;
+
+        public string boxString;
+        public byte devValue;
+        public seVal()
+        {
+            devValue = 0xFF;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool checkBool([MarshalAs(UnmanagedType.U1)] bool b)
+        {
+            bool flag;
+            flag = (byte)((valBool == b) ? 1 : 0) != 0;
+            return flag;
+        }
+    }
+}

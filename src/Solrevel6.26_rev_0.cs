@@ -1,0 +1,1064 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+public partial class dradatixDevice : IDisposable
+{
+	private int state = 0;
+
+	public string DevicePath;
+	public bool isValid;
+	public dradatixRegionData HexFileRegion;
+	public Firmware CurrentFirmware;
+	public FirmwareError_t LastLoadFirmwareError;
+	public WriteDeviceError_t LastWriteDeviceError;
+	public byte BootloaderVersion;
+	public byte BootloaderRevision;
+	public byte version;
+	public byte revision;
+	public byte BootloaderVersionFlag;
+	public byte SignSupported;
+	public uint ReadErrorStatus;
+	public uint WriteErrorStatus;
+	public uint infocode;
+	protected unsafe char* wcPath;
+	protected unsafe void* WriteHandle;
+	protected unsafe void* WriteOHandle;
+	protected unsafe void* ReadHandle;
+	protected unsafe void* ReadOHandle;
+	protected unsafe void* ReadAsyncHandle;
+	protected List<dradatixInterfaceMap> Interfaces;
+	protected string FirmwareName;
+	protected Stream FirmwareStream;
+	public string Identifier;
+	public byte newProtocol = 0;
+	public int DeviceFamily;
+
+	public delegate void EventHandler(object sender);
+
+	public delegate void StringEventHandler(object sender, StringEventArgs str);
+
+	public event StringEventHandler OnDebugMessage;
+	protected void raise_OnDebugMessage(object value0, StringEventArgs value1)
+	{
+		if (OnDebugMessage != null)
+		{
+			OnDebugMessage(value0, value1);
+		}
+	}
+
+	public event EventHandler OnClose;
+	protected void raise_OnClose(object value0)
+	{
+		if (OnClose != null)
+		{
+			OnClose(value0);
+		}
+	}
+
+	public dradatixDevice(string path, StringEventHandler strEvt)
+		: this(path)
+	{
+		bool flag = false;
+		try
+		{
+			OnDebugMessage += strEvt;
+			flag = true;
+		}
+		finally
+		{
+			if (!flag)
+			{
+				((IDisposable)this).Dispose();
+			}
+		}
+	}
+
+	public unsafe dradatixDevice()
+	{
+		isValid = false;
+		ReadHandle = (ReadOHandle = (WriteHandle = (WriteOHandle = (ReadAsyncHandle = (void*)new IntPtr(-1)))));
+		wcPath = null;
+		HexFileRegion = null;
+		Interfaces = new List<dradatixInterfaceMap>();
+		FirmwareName = "";
+		FirmwareStream = null;
+		version = (revision = (SignSupported = 0));
+	}
+
+	private unsafe void ReleaseDeviceResources()
+	{
+		Module1.free((void*)wcPath);
+		dradatixRegionData dradatixRegionData = HexFileRegion;
+		if (dradatixRegionData != null)
+		{
+			dradatixRegionData.Dispose();
+		}
+		void* readHandle = ReadHandle;
+		if (readHandle != (void*)new IntPtr(-1))
+		{
+			Module1.CloseHandle(readHandle);
+		}
+		void* readOHandle = ReadOHandle;
+		if (readOHandle != (void*)new IntPtr(-1))
+		{
+			Module1.CloseHandle(readOHandle);
+		}
+		void* readAsyncHandle = ReadAsyncHandle;
+		if (readAsyncHandle != (void*)new IntPtr(-1))
+		{
+			Module1.CloseHandle(readAsyncHandle);
+		}
+		void* writeHandle = WriteHandle;
+		if (writeHandle != (void*)new IntPtr(-1))
+		{
+			Module1.CloseHandle(writeHandle);
+		}
+		void* writeOHandle = WriteOHandle;
+		if (writeOHandle != (void*)new IntPtr(-1))
+		{
+			Module1.CloseHandle(writeOHandle);
+		}
+		IDisposable disposable = Interfaces as IDisposable;
+		if (disposable != null)
+		{
+			disposable.Dispose();
+		}
+		Interfaces = null;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public bool isDevice(string Path)
+	{
+		return Path.ToLower() == DevicePath;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe bool isDevice(char* Path)
+	{
+		return new string(Path).ToLower() == DevicePath;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe bool isDevice(_SP_DEVICE_INTERFACE_DETAIL_DATA_W* DeviceInterfaceData)
+	{
+		return new string((char*)((byte*)DeviceInterfaceData + 4)).ToLower() == DevicePath;
+	}
+
+	public virtual void Initialize()
+	{
+	}
+
+	public virtual string GetHwId(byte @in)
+	{
+		return "";
+	}
+
+	public virtual dradatixOldValue GetValue(string InterfaceName, string FieldName)
+	{
+		foreach (dradatixInterfaceMap current in Interfaces)
+		{
+			if (current.Name == InterfaceName)
+			{
+				return current.GetValue(FieldName);
+			}
+		}
+		return null;
+	}
+
+	public virtual memPos GetPos(string InterfaceName, string FieldName)
+	{
+		foreach (dradatixInterfaceMap current in Interfaces)
+		{
+			if (current.Name == InterfaceName)
+			{
+				return current.GetPos(FieldName);
+			}
+		}
+		return null;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public virtual bool Read()
+	{
+		return false;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public virtual bool Write()
+	{
+		return false;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public virtual bool Format()
+	{
+		return false;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public virtual bool Reset()
+	{
+		return false;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public virtual bool EraseDevice()
+	{
+		return false;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public virtual bool SignFlash()
+	{
+		return false;
+	}
+
+	public virtual void DebugMessage(string str, params object[] args)
+	{
+		string.Format(str, args);
+		StringEventArgs e = new StringEventArgs(string.Format(str, args));
+		if (OnDebugMessage != null)
+		{
+			this.OnDebugMessage(this, e);
+		}
+	}
+
+	public virtual FirmwareError_t CheckFirmware(Firmware FirmwareObj)
+	{
+		LastLoadFirmwareError = FirmwareError_t.None;
+		if (FirmwareObj == null)
+		{
+			LastLoadFirmwareError = FirmwareError_t.Empty;
+		}
+		return LastLoadFirmwareError;
+	}
+
+	public virtual void SetFirmware(string Filename, Stream FileStream)
+	{
+		this.FirmwareName = Filename;
+		this.FirmwareStream = FileStream;
+	}
+
+	public virtual dradatixRegionData LoadFirmware(string Filename, Stream FStream)
+	{
+		return null;
+	}
+
+	public virtual void SaveFirmware(string fn)
+	{
+	}
+
+	public virtual FirmwareError_t CompareFirmware(Firmware fw)
+	{
+		return FirmwareError_t.None;
+	}
+
+	public virtual Firmware ReadDevice()
+	{
+		return null;
+	}
+
+	public virtual dradatixRegionData GetHexFileData()
+	{
+		return HexFileRegion;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public virtual bool WriteDevice(Firmware fw)
+	{
+		return false;
+	}
+
+	protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			ReleaseDeviceResources();
+		}
+	}
+
+	public void Dispose()
+	{
+		Dispose(true);
+		GC.SuppressFinalize(this);
+	}
+}
+public partial class dradatixDeviceMem : dradatixDevice
+{
+	protected unsafe _MEMORY_REGION* MemoryRegions;
+
+	protected byte MemoryRegionsDetected;
+
+	protected byte BytesPerPacket;
+
+	protected byte BytesPerAddress;
+
+	protected unsafe sbyte* DeviceMemory;
+
+	protected dradatixRegionData MemoryData;
+
+	public unsafe dradatixDeviceMem(_SP_DEVICE_INTERFACE_DETAIL_DATA_W* DeviceInterfaceData)
+		: base(DeviceInterfaceData)
+	{
+		bool flag = false;
+		try
+		{
+			DeviceFamily = -1;
+			MemoryRegionsDetected = 0;
+			MemoryRegions = (_MEMORY_REGION*)Module1.kae(54u);
+			HexFileRegion = null;
+			BytesPerPacket = 0;
+			MemoryData = null;
+			SignSupported = 0;
+			this.Initialize();
+			flag = true;
+		}
+		finally
+		{
+			if (!flag)
+			{
+				base.Dispose(true);
+			}
+		}
+	}
+
+	public unsafe dradatixDeviceMem(string path, StringEventHandler strEvt)
+		: base(path, strEvt)
+	{
+		bool flag = false;
+		try
+		{
+			DeviceFamily = -1;
+			MemoryRegionsDetected = 0;
+			MemoryRegions = (_MEMORY_REGION*)Module1.kae(54u);
+			HexFileRegion = null;
+			BytesPerPacket = 0;
+			MemoryData = null;
+			SignSupported = 0;
+			infocode = 0u;
+			this.Initialize();
+			flag = true;
+		}
+		finally
+		{
+			if (!flag)
+			{
+				base.Dispose(true);
+			}
+		}
+	}
+
+	public unsafe dradatixDeviceMem(string path)
+		: base(path)
+	{
+		bool flag = false;
+		try
+		{
+			DeviceFamily = -1;
+			MemoryRegionsDetected = 0;
+			MemoryRegions = (_MEMORY_REGION*)Module1.kae(54u);
+			HexFileRegion = null;
+			BytesPerPacket = 0;
+			MemoryData = null;
+			SignSupported = 0;
+			infocode = 0u;
+			this.Initialize();
+			flag = true;
+		}
+		finally
+		{
+			if (!flag)
+			{
+				base.Dispose(true);
+			}
+		}
+	}
+
+	public unsafe dradatixDeviceMem()
+	{
+		bool flag = false;
+		try
+		{
+			DeviceFamily = -1;
+			MemoryRegionsDetected = 0;
+			MemoryRegions = (_MEMORY_REGION*)Module1.kae(54u);
+			HexFileRegion = null;
+			MemoryData = null;
+			BytesPerPacket = 0;
+			SignSupported = 0;
+			flag = true;
+		}
+		finally
+		{
+			if (!flag)
+			{
+				base.Dispose(true);
+			}
+		}
+	}
+
+	private unsafe void ReleaseMemoryResources()
+	{
+		_MEMORY_REGION* ptr = MemoryRegions;
+		if (ptr != null)
+		{
+			Module1.delete((void*)ptr);
+			MemoryRegions = null;
+		}
+		dradatixRegionData dradatixRegionData = MemoryData;
+		if (dradatixRegionData != null)
+		{
+			dradatixRegionData.Dispose();
+			MemoryData = null;
+		}
+	}
+
+	public override string GetHwId(byte @in)
+	{
+		return this.GetHwIdZenbebex(@in);
+	}
+
+	public string GetHwIdZenbebex(byte @in)
+	{
+		byte b = @in;
+		if (b != 7)
+		{
+			if (b != 18)
+			{
+				return string.Format("Device: {0}", @in);
+			}
+			return "ER10-X";
+		}
+		return "ER10-MF";
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe bool WriteBuf(void* Buffer, int BytesToWrite)
+	{
+		return this.WriteBufEx(Buffer, BytesToWrite, 0);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe bool ReadBuff(void* Buffer, int BytesToWrite)
+	{
+		return this.ReadBuffEx(Buffer, BytesToWrite, 0);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public bool SendCmd(byte Cmd)
+	{
+		return this.SendCmdEx(Cmd, 1);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public bool newParseMessage(byte[] data)
+	{
+		return true;
+	}
+
+	public byte ComputeCrc(byte[] msg)
+	{
+		uint num = 0u;
+		byte b = 0;
+		for (int i = 1; i <= msg.Length - 2; i++)
+		{
+			num = (uint)msg[i] + num;
+		}
+		byte b2 = (byte)num;
+		bool flag = false;
+		int num2 = 1;
+		do
+		{
+			if (!flag)
+			{
+				if ((b2 & num2) != 0)
+				{
+					b |= (byte)((byte)num2);
+					flag = true;
+				}
+			}
+			else if ((b2 & num2) == 0)
+			{
+				b |= (byte)((byte)num2);
+			}
+			num2 <<= 1;
+		}
+		while (num2 <= 128);
+		return b;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public override bool Reset()
+	{
+		this.DebugMessage("Resetting device", new object[0]);
+		if (newProtocol == 0)
+		{
+			return this.SendCmdEx(8, 1);
+		}
+		byte[] msg = new byte[]
+		{
+			(byte)5
+		};
+		if (!this.newSendMessage(msg, 0))
+		{
+			this.DebugMessage("send message error - code {0}", new object[]
+			{
+				2080
+			});
+			return false;
+		}
+		return true;
+	}
+
+	public override unsafe FirmwareError_t CheckFirmware(Firmware FirmwareObj)
+	{
+		if (!this.DeviceMemoryValid())
+		{
+			this.LastLoadFirmwareError = FirmwareError_t.InvalidDevice;
+			return FirmwareError_t.InvalidDevice;
+		}
+		if (FirmwareObj == null || FirmwareObj.recList.Count == 0)
+		{
+			this.LastLoadFirmwareError = FirmwareError_t.Empty;
+			return FirmwareError_t.Empty;
+		}
+		int i = 0;
+		while (i < (int)MemoryRegionsDetected)
+		{
+			int num = i * 9;
+			if (*((byte*)MemoryRegions + num) == 1)
+			{
+				foreach (hex_rec_t hex_rec_t in FirmwareObj.recList)
+				{
+					byte* ptr = (byte*)MemoryRegions + num;
+					uint num2 = (uint)(*(int*)(ptr + 1));
+					if (hex_rec_t.MinAddress >= num2 && hex_rec_t.MaxAddress <= num2 + (uint)(*(int*)(ptr + 5)) - 1u)
+					{
+						this.LastLoadFirmwareError = FirmwareError_t.None;
+						return FirmwareError_t.None;
+					}
+				}
+			}
+			i++;
+		}
+		this.LastLoadFirmwareError = FirmwareError_t.OutOfRange;
+		return FirmwareError_t.OutOfRange;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public virtual unsafe bool DeviceMemoryValid()
+	{
+		if (this.BytesPerAddress <= 0)
+		{
+			return false;
+		}
+		int memoryRegionsDetected = (int)this.MemoryRegionsDetected;
+		byte* ptr = (byte*)this.MemoryRegions;
+		for (int i = 0; i < memoryRegionsDetected; i++)
+		{
+			if (*ptr == 2)
+			{
+				uint num = (uint)(*(int*)(ptr + 5));
+				if ((num == 256u && *(int*)(ptr + 1) == 15728640) || (num == 256u && *(int*)(ptr + 1) == 0 && this.newProtocol != 0))
+				{
+					return true;
+				}
+			}
+			ptr += 9;
+		}
+		return false;
+	}
+
+	public unsafe int VerifyMemory()
+	{
+		if (this.DeviceMemory == null)
+		{
+			this.DebugMessage("Internal error - no device memory loaded\n", new object[0]);
+			return -1;
+		}
+		sbyte* ptr = (sbyte*)((void*)Module1.malloc(256u));
+		if (ptr == null)
+		{
+			this.DebugMessage("Internal error allocating memory\n", new object[0]);
+			return -1;
+		}
+		int num;
+		if (this.newProtocol == 0)
+		{
+			num = this.ReadMemoryArea(15728640u, 256, ptr);
+		}
+		else
+		{
+			num = this.ReadMemoryArea(0u, 256, ptr);
+		}
+		if (num < 0)
+		{
+			this.DebugMessage("Internal error reading memory\n", new object[0]);
+			Module1.free((void*)ptr);
+			return -1;
+		}
+		if (num == 0)
+		{
+			this.DebugMessage("Device respond with zero data\n", new object[0]);
+			Module1.free((void*)ptr);
+			return -1;
+		}
+		int i = 0;
+		do
+		{
+			if (this.DeviceMemory[i] != ptr[i])
+			{
+				this.DebugMessage("Memory verify failed\n", new object[0]);
+				Module1.free((void*)ptr);
+				return i + 1;
+			}
+			i++;
+		}
+		while (i < 256);
+		Module1.free((void*)ptr);
+		return 0;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public override bool Format()
+	{
+		foreach (dradatixInterfaceMap current in this.Interfaces)
+		{
+			current.Format();
+		}
+		return this.Write();
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public virtual bool posInit()
+	{
+		bool flag = true;
+		foreach (dradatixInterfaceMap current in this.Interfaces)
+		{
+			bool valid;
+			if (current.posInit())
+			{
+				valid = flag;
+			}
+			else
+			{
+				valid = false;
+			}
+			flag = valid;
+		}
+		return flag;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe bool GetMem(uint Address, byte* value)
+	{
+		if (this.DeviceMemory == null)
+		{
+			this.ReadMemory();
+		}
+		if (this.DeviceMemory == null)
+		{
+			return false;
+		}
+		if (Address > 256u)
+		{
+			return false;
+		}
+		*value = (byte)this.DeviceMemory[(int)Address];
+		return true;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe bool SetMem(uint Address, byte value)
+	{
+		if (this.DeviceMemory == null)
+		{
+			this.ReadMemory();
+		}
+		if (this.DeviceMemory == null)
+		{
+			return false;
+		}
+		if (Address > 256u)
+		{
+			return false;
+		}
+		if (this.DeviceMemory[(int)Address] != (sbyte)value)
+		{
+			this.DeviceMemory[(int)Address] = (sbyte)value;
+		}
+		return true;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public override bool SignFlash()
+	{
+		return this.SignSupported == 0;
+	}
+
+	public unsafe byte* getMemoryRegion(int i)
+	{
+		return this.HexFileRegion.GetRegion((byte)i);
+	}
+
+	public override void SaveFirmware(string fn)
+	{
+	}
+
+	public override unsafe Firmware ReadDevice()
+	{
+		if (this.newProtocol != 0)
+		{
+			return null;
+		}
+		Firmware firmware = new Firmware();
+		byte b = 0;
+		while (b < this.MemoryRegionsDetected)
+		{
+			int num = (int)b * 9;
+			byte* ptr = (byte*)this.MemoryRegions + num;
+			byte b2 = *ptr;
+			if (b2 != 3)
+			{
+				byte b3 = 0;
+				switch (b2)
+				{
+				case 1:
+					b3 = 48;
+					break;
+				case 2:
+					b3 = 32;
+					break;
+				}
+				byte* ptr2 = null;
+				if (this.newProtocol == 0)
+				{
+					uint num2 = (uint)(*(int*)(ptr + 5));
+					ptr2 = (byte*)Module1.malloc(num2);
+					if (ptr2 == null)
+					{
+						return null;
+					}
+					if (this.ReadMemoryArea((uint)(*(int*)(ptr + 1)), (int)num2, (sbyte*)ptr2) < 0)
+					{
+						IDisposable disposable = firmware as IDisposable;
+						if (disposable != null)
+						{
+							disposable.Dispose();
+						}
+						return null;
+					}
+				}
+				ptr = (byte*)this.MemoryRegions + num;
+				if (!firmware.SetData((uint)(*(int*)(ptr + 1)), (uint)(*(int*)(ptr + 5)), ptr2, b3))
+				{
+					return null;
+				}
+				Module1.free((void*)ptr2);
+			}
+			b += 1;
+		}
+		return firmware;
+	}
+
+	public virtual unsafe byte* GetHexFileRegion(uint region)
+	{
+		return this.HexFileRegion.GetRegion((byte)region);
+	}
+
+	[HandleProcessCorruptedStateExceptions]
+	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			try
+			{
+				this.ReleaseMemoryResources();
+				return;
+			}
+			finally
+			{
+				base.Dispose(disposing);
+			}
+		}
+		base.Dispose(false);
+	}
+}
+public class buf_t
+{
+	public uint Address;
+
+	public unsafe byte* Data;
+
+	public uint Length;
+}
+public partial class dradatixDeviceMemEmu : dradatixDeviceMem
+{
+	public string emuName;
+
+	public bool initialzed;
+
+	public int writeIndex;
+
+	public int writeBytes;
+
+	public int writeAddress;
+
+	public uint configBuffer;
+
+	public int readIndex;
+
+	public int readBytes;
+
+	public unsafe _BOOTLOADER_COMMAND* lastWrite;
+
+	public bool lastWriteOk;
+
+	public ArrayList memoryList;
+
+	public unsafe dradatixDeviceMemEmu(string name)
+	{
+		bool flag = false;
+		try
+		{
+			this.configBuffer = 15728640u;
+			this.emuName = name;
+			this.writeIndex = 0;
+			this.readIndex = 0;
+			this.memoryList = new ArrayList();
+			this.FindMemoryBuf(this.configBuffer);
+			this.lastWrite = (_BOOTLOADER_COMMAND*)Module1.malloc(66u);
+			this.ReadHandle = (this.ReadOHandle = (this.WriteHandle = (this.WriteOHandle = (void*)new IntPtr(-2))));
+			this.DeviceFamily = 99;
+			this.Initialize();
+			flag = true;
+		}
+		finally
+		{
+			if (!flag)
+			{
+				base.Dispose(true);
+			}
+		}
+	}
+
+	public dradatixDeviceMemEmu()
+	{
+	}
+
+	private unsafe void ReleaseEmulatorResources()
+	{
+		Module1.free((void*)this.lastWrite);
+		this.Clear();
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public override bool DeviceMemoryValid()
+	{
+		return true;
+	}
+
+	public virtual unsafe void Clear()
+	{
+		this.DebugMessage("Emulated device Erase", new object[0]);
+		foreach (buf_t buf_t in this.memoryList)
+		{
+			Module1.free((void*)buf_t.Data);
+			buf_t.Data = null;
+			buf_t.Length = 0u;
+		}
+		this.memoryList.Clear();
+		this.FindNewMemoryBuf(15728640u);
+	}
+
+	public virtual unsafe byte* GetBuf()
+	{
+		return this.FindNewMemoryBuf(this.configBuffer).Data;
+	}
+
+	public virtual buf_t FindMemoryBuf(uint Address)
+	{
+		Address = Address >> 20 << 20;
+		foreach (buf_t buf_t in this.memoryList)
+		{
+			if (buf_t.Address == Address)
+			{
+				return buf_t;
+			}
+		}
+		return null;
+	}
+
+	public override unsafe void ReadMemoryMaps()
+	{
+		this.DebugMessage("Reading Memory Maps", new object[0]);
+		this.DeviceFamily = 99;
+		this.MemoryRegionsDetected = 4;
+		this.BytesPerAddress = 1;
+		this.BytesPerPacket = 1;
+		*(int*)((byte*)this.MemoryRegions + 1) = 4096;
+		*(byte*)this.MemoryRegions = 1;
+		*(int*)((byte*)this.MemoryRegions + 5) = 12288;
+		*(int*)((byte*)this.MemoryRegions + 10) = 3145728;
+		*(int*)((byte*)this.MemoryRegions + 14) = 14;
+		*((byte*)this.MemoryRegions + 9) = 3;
+		*(int*)((byte*)this.MemoryRegions + 19) = 2097152;
+		*(int*)((byte*)this.MemoryRegions + 23) = 8;
+		*((byte*)this.MemoryRegions + 18) = 1;
+		*(int*)((byte*)this.MemoryRegions + 28) = 15728640;
+		*((byte*)this.MemoryRegions + 27) = 2;
+		*(int*)((byte*)this.MemoryRegions + 32) = 256;
+		this.DebugMessage("Emulated Read - {0} Memory Regions", new object[]
+		{
+			this.MemoryRegionsDetected
+		});
+	}
+
+	[HandleProcessCorruptedStateExceptions]
+	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			try
+			{
+				this.ReleaseEmulatorResources();
+				return;
+			}
+			finally
+			{
+				base.Dispose(disposing);
+			}
+		}
+		base.Dispose(false);
+	}
+}
+internal class dradatixDeviceMemEmuNew : dradatixDeviceMemEmu
+{
+	public override unsafe void ReadMemoryMaps()
+	{
+		this.DebugMessage("Reading Memory Maps", new object[0]);
+		this.DeviceFamily = 98;
+		this.MemoryRegionsDetected = 2;
+		*(byte*)this.MemoryRegions = 2;
+		*(int*)((byte*)this.MemoryRegions + 1) = 0;
+		*(int*)((byte*)this.MemoryRegions + 5) = 256;
+		*((byte*)this.MemoryRegions + 9) = 1;
+		*(int*)((byte*)this.MemoryRegions + 10) = 486572032;
+		*(int*)((byte*)this.MemoryRegions + 14) = 98304;
+		this.newProtocol = 1;
+		this.BytesPerAddress = 1;
+		this.BytesPerPacket = 1;
+		this.DebugMessage("Emulated Read - {0} Memory Regions", new object[]
+		{
+			this.MemoryRegionsDetected
+		});
+	}
+}
+public class _CtrlRoot
+{
+	protected bool Changed;
+
+	protected bool DevValSet;
+
+	protected bool _noWrite;
+
+	protected string fieldName;
+
+	protected string fieldNameClean;
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public bool isPrintable()
+	{
+		return !this._noWrite && (this.DevValSet || this.Changed);
+	}
+
+	public void noWrite()
+	{
+		this._noWrite = true;
+	}
+
+	public virtual string printValue()
+	{
+		if (this._noWrite)
+		{
+			return "suppressed";
+		}
+		return "EMPTY";
+	}
+
+	public virtual string cleanString(string @in)
+	{
+		int i = 0;
+		string text = "";
+		bool flag = false;
+		while (i < @in.Length)
+		{
+			if (char.IsLetterOrDigit(@in[i]))
+			{
+				text += @in[i];
+				flag = false;
+			}
+			else if (char.IsWhiteSpace(@in[i]) && !flag)
+			{
+				flag = true;
+				text += @in[i];
+			}
+			else if (Convert.ToChar(@in[i]) == '/' || Convert.ToChar(@in[i]) == '-' || Convert.ToChar(@in[i]) == '_' || Convert.ToChar(@in[i]) == '\\')
+			{
+				flag = false;
+				text += @in[i];
+			}
+			i++;
+		}
+		return text;
+	}
+
+	public virtual string strictString(string @in)
+	{
+		int i = 0;
+		string text = "";
+		while (i < @in.Length)
+		{
+			if (char.IsLetterOrDigit(@in[i]))
+			{
+				text += @in[i];
+			}
+			i++;
+		}
+		return text.ToLower();
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public virtual bool compareName(string @in)
+	{
+		return this.strictString(@in) == this.strictString(this.printName());
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public virtual bool setValueAsString(string @in)
+	{
+		return false;
+	}
+
+	public virtual string printName()
+	{
+		if (this.fieldName == null)
+		{
+			return "NONE";
+		}
+		if (this.fieldNameClean == null)
+		{
+			this.fieldNameClean = this.cleanString(this.fieldName);
+		}
+		return this.fieldNameClean;
+	}
+
+	public _CtrlRoot()
+	{
+		this.fieldName = (this.fieldNameClean = null);
+	}
+}

@@ -1,0 +1,473 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.IO.Ports;
+using System.Drawing;
+using System.Security.Cryptography;
+using Microsoft.Win32;
+using System.Diagnostics;
+using evvera.Properties;
+
+using evvera;
+using System.Runtime.InteropServices;
+using System.IO.Compression;
+
+namespace evvera {
+    public partial class Form1 : Form {
+
+        private void Form1_dradatixNotify(object sender, StringEventArgs StringEvent) {
+            if (this.rtfInfo.InvokeRequired)
+            {
+                DelegateForm1_dradatixNotify d = new DelegateForm1_dradatixNotify(Form1_dradatixNotify);
+                this.Invoke(d, new object[] { sender, StringEvent });
+            }
+            else
+            {
+                if (rtfInfo.Text.Length>0)
+                    rtfInfo.AppendText("\r\n" + StringEvent.str);
+                else
+                    rtfInfo.AppendText(StringEvent.str);
+                rtfInfo.ScrollToCaret();
+            }
+
+        }
+
+        private BoolCtrl NewBoolCtrlRO(string fn, CheckBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 valmsk, UInt64 def)
+        {
+            BoolCtrl ctrl = new BoolCtrl(fn, obj, lbl, val, msk, valmsk, def, true);
+            if (ctrl != null) _BoolCtrls.Add(ctrl);
+            return ctrl;
+        }
+
+        private BoolCtrl NewBoolCtrl(string name, CheckBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 valmsk, UInt64 def, UInt64 disableValue)
+        {
+            BoolCtrl ctrl = new BoolCtrl(name, obj, lbl, val, msk, valmsk, def, false, disableValue);
+            if (ctrl != null) _BoolCtrls.Add(ctrl);
+            return ctrl;
+        }
+
+        private BoolCtrl NewBoolCtrl(CheckBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 valmsk, UInt64 def, UInt64 disableValue)
+        {
+            BoolCtrl ctrl = new BoolCtrl(obj, lbl, val, msk, valmsk, def, false, disableValue);
+            if (ctrl != null) _BoolCtrls.Add(ctrl);
+            return ctrl;
+        }
+
+
+        private BoolCtrl NewBoolCtrl(string fn, CheckBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 valmsk, UInt64 def) {
+            BoolCtrl ctrl = new BoolCtrl(fn, obj, lbl, val, msk, valmsk, def, false);
+            if (ctrl != null) _BoolCtrls.Add(ctrl);
+            return ctrl;
+        }
+
+        private ValCtrl NewValCtrl(string fn, NumericUpDown obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 valmsk, UInt64 def, UInt64 disableValue) {
+            ValCtrl ctrl = new ValCtrl(fn, obj, lbl, val, msk, valmsk, def, disableValue);
+            if (ctrl != null) _ValCtrls.Add(ctrl);
+            return ctrl;
+        }
+
+        private ValCtrl NewValCtrl(string fn, NumericUpDown obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 def, UInt64 disableValue)
+        {
+            ValCtrl ctrl = new ValCtrl(fn, obj, lbl, val, msk, def, disableValue);
+            if (ctrl != null) _ValCtrls.Add(ctrl);
+            return ctrl;
+        }
+        private ValCtrl NewValCtrl(string fn, NumericUpDown obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 def) {
+            ValCtrl ctrl = new ValCtrl(fn, obj, lbl, val, msk, def);
+            if (ctrl != null) _ValCtrls.Add(ctrl);
+            return ctrl;
+        }
+
+        private ValCtrl NewValCtrl(NumericUpDown obj, Label lbl, dradatixValue val) {
+            ValCtrl ctrl = new ValCtrl(obj, lbl, val);
+            if (ctrl != null) _ValCtrls.Add(ctrl);
+            return ctrl;
+        }
+
+        private RadioCtrl NewRadioCtrl(string fn, RadioButton obj1, string inName1, RadioButton obj2, string inName2, RadioButton obj3, string inName3, Label lbl, dradatixValue val) {
+            RadioCtrl ctrl = new RadioCtrl(fn, obj1, inName1, obj2, inName2, obj3, inName3, lbl, val);
+            if (ctrl != null) _RadioCtrls.Add(ctrl);
+            return ctrl;
+        }
+        private RadioCtrl NewRadioCtrl(string fn, RadioButton obj1, string inName1, RadioButton obj2, string inName2, Label lbl, dradatixValue val) {
+            RadioCtrl ctrl = new RadioCtrl(fn, obj1, inName1, obj2, inName2, lbl, val);
+            if (ctrl != null) _RadioCtrls.Add(ctrl);
+            return ctrl;
+        }
+        private RadioCtrl NewRadioCtrl(RadioButton obj1, string inName1, RadioButton obj2, string inName2, Label lbl, decimal def) {
+            RadioCtrl ctrl = new RadioCtrl(obj1, inName1, obj2, inName2, lbl, def);
+            if (ctrl != null) _RadioCtrls.Add(ctrl);
+            return ctrl;
+        }
+
+        private ComboCtrl NewComboCtrl(string fn, ComboBox obj, Label lbl, dradatixValue val, List<decimal> map, UInt64 msk, UInt64 def) {
+            ComboCtrl ctrl = new ComboCtrl(fn, obj, lbl, val, map, msk, def);
+            if (ctrl != null) _ComboCtrls.Add(ctrl);
+            return ctrl;
+        }
+        private ComboCtrl NewComboCtrl(string fn, ComboBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 valmsk, UInt64 def) {
+            ComboCtrl ctrl = new ComboCtrl(fn, obj, lbl, val, msk, valmsk, def);
+            if (ctrl != null) _ComboCtrls.Add(ctrl);
+            return ctrl;
+        }
+        private ComboCtrl NewComboCtrl(string fn, ComboBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 def) {
+            ComboCtrl ctrl = new ComboCtrl(fn, obj, lbl, val, msk, def);
+            if (ctrl != null) _ComboCtrls.Add(ctrl);
+            return ctrl;
+        }
+        private ComboCtrl NewComboCtrl(ComboBox obj, Label lbl, dradatixValue val) {
+            ComboCtrl ctrl = new ComboCtrl(obj, lbl, val);
+            if (ctrl != null) _ComboCtrls.Add(ctrl);
+            return ctrl;
+        }
+
+        private HexCtrl NewHexCtrl(TextBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 def, UInt64 disableValue) {
+            HexCtrl ctrl = new HexCtrl(obj, lbl, val, msk, def, disableValue);
+            if (ctrl != null) _HexCtrls.Add(ctrl);
+            return ctrl;
+        }
+
+        private HexCtrl NewHexCtrl(TextBox obj, Label lbl, dradatixValue val1, dradatixValue val2, dradatixValue val3, UInt64 msk, UInt64 def) {
+            HexCtrl ctrl = null;
+            if (ctrl != null) _HexCtrls.Add(ctrl);
+            return ctrl;
+        }
+
+        private HexCtrl NewHexCtrl(string fn, TextBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 def) {
+            HexCtrl ctrl = new HexCtrl(fn, obj, lbl, val, msk, def);
+            if (ctrl != null) _HexCtrls.Add(ctrl);
+            return ctrl;
+        }
+
+
+        private HexCtrl NewHexCtrl(string fn, TextBox obj, Label lbl, dradatixValue val) {
+            HexCtrl ctrl = new HexCtrl(fn, obj, lbl, val);
+            if (ctrl != null) _HexCtrls.Add(ctrl);
+            return ctrl;
+        }
+
+        private HexCtrl NewHexCtrl(string name, TextBox obj, Label lbl, dradatixValue val, string def) {
+            HexCtrl ctrl = new HexCtrl(name, obj, lbl, val, def);
+            if (ctrl != null) _HexCtrls.Add(ctrl);
+            return ctrl;
+        }
+
+        private DateCtrl NewDateCtrl(string fn, DateTimePicker obj, Label lbl, dradatixValue val, DateCtrlType dct)
+        {
+            DateCtrl ctrl = new DateCtrl(fn, obj, lbl, val, dct);
+            if (ctrl != null) _DateCtrls.Add(ctrl);
+            return ctrl;
+        }
+
+        public void ResetControls()
+        {
+            foreach (BoolCtrl x in _BoolCtrls) { x.Clear(); }
+            foreach (ValCtrl x in _ValCtrls) { x.Clear(); }
+            foreach (RadioCtrl x in _RadioCtrls) { x.Clear(); }
+            foreach (ComboCtrl x in _ComboCtrls) { x.Clear(); }
+            foreach (HexCtrl x in _HexCtrls) { x.Clear(); }
+            foreach (DateCtrl x in _DateCtrls) { x.Clear(); }
+            cbUseSystemTime.CheckState = CheckState.Unchecked;
+        }
+
+        public void DebugMessage(string str) {
+            if (rtfInfo.Text.Length>0)
+                rtfInfo.AppendText("\r\n" + str);
+            else
+                rtfInfo.AppendText(str);
+            rtfInfo.ScrollToCaret();
+        }
+
+        public decimal numGetDecRange(decimal val, NumericUpDown ctrl, decimal Default) {
+
+            if (val >= ctrl.Minimum && val <= ctrl.Maximum) {
+                return val;
+            } else {
+                return Default;
+            }
+        }
+        public void UpdateCDPreCharInfo()
+        {
+            decimal num = numCDPreChar.Value;
+            lblCDPreCharInfo.Text = dradatixCharToStr(Convert.ToByte(num));
+        }
+        public void UpdateCDPostCharInfo()
+        {
+            decimal num = numCDPostChar.Value;
+            lblCDPostCharInfo.Text = dradatixCharToStr(Convert.ToByte(num));
+        }
+        public void UpdateWPreCharInfo()
+        {
+            decimal num = numWPreChar.Value;
+            lblWPreCharInfo.Text = dradatixCharToStr(Convert.ToByte(num));
+        }
+        public void UpdateWPostCharInfo()
+        {
+            decimal num = numWPostChar.Value;
+            lblWPostCharInfo.Text = dradatixCharToStr(Convert.ToByte(num));
+        }
+        public void Form1_UpdateStatus(dradatixDeviceDiscovery DeviceDiscovery) {
+
+            int DeviceCount;
+            dradatixDeviceMem c;
+            dradatixDeviceMemEmu eDev;
+            dradatixDevice CurrentDevice;
+            
+            DeviceCount = DeviceDiscovery.Devices.Count;
+            DeviceActiveState(DeviceCount > 0);
+        
+            DebugMessage( string.Format("Device count: {0}", DeviceCount));
+
+            switch (DeviceCount) {
+                case 0:
+                    statusLabel.Text = "No devices connected";
+
+                    Color col = Color.FromName("Red");
+                    statusLabel.ForeColor = col;
+
+                    break;
+                case 1:
+                    statusLabel.Text = "Device connected";
+                    CurrentDevice = DeviceDiscovery.CurrentDevice;
+                    if (CurrentDevice != null) {
+                        if( internalMode && (CurrentDevice.newProtocol != 0))
+                            statusLabel.Text = statusLabel.Text + " PIC32";
+                        if (DeviceDiscovery.CurrentDevice.DeviceFamily == 99)
+                            statusLabel.Text = statusLabel.Text + " EMU";
+                        if (DeviceDiscovery.CurrentDevice.DeviceFamily ==98)
+                            statusLabel.Text = statusLabel.Text + " EMU32";
+                    }
+                    Color col5 = Color.FromName("Blue");
+                    statusLabel.ForeColor = col5;
+                    
+                    break;
+                default:
+
+                    statusLabel.Text = String.Format("{0} devices connected", DeviceDiscovery.Devices.Count);
+
+                    Color col3 = Color.FromName("Blue");
+                    statusLabel.ForeColor = col3;
+                    
+                    break;
+            }
+            statusCurrentDev.ForeColor = startStatusCurrentDevColor;
+            CurrentDevice = DeviceDiscovery.CurrentDevice;
+            if (CurrentDevice != null) {
+                statusCurrentDev.Text = CurrentDevice.Identifier;
+            } else {
+                statusCurrentDev.Text = "";
+                DebugMessage("No Current device");
+            }
+            if (statusCurrentDev.Text.Length > 30)
+                statusCurrentDev.ToolTipText = statusCurrentDev.Text;
+            else
+                statusCurrentDev.ToolTipText = "";
+
+            foreach (dradatixDevice d in DeviceDiscovery.Devices) {
+                c = (dradatixDeviceMem)d;
+                if (d == DeviceDiscovery.CurrentDevice) {
+                    DebugMessage(String.Format("Device String '{0}' current", c.Identifier ));
+                } else {
+                    DebugMessage(String.Format("Device String '{0}'", c.Identifier ));
+                }
+            }
+
+            switch (this.ProgramState) {
+                case ProgramState_t.stateStartup:
+                case ProgramState_t.stateError:
+                case ProgramState_t.stateFactoryReset:
+                    SetStateInfo(ProgramState_t.stateStartup, "");
+                    break;
+                case ProgramState_t.stateIdle:
+                    break;
+                case ProgramState_t.stateGetDevState:
+                    break;
+                case ProgramState_t.stateDipSwitch:
+                    break;
+                case ProgramState_t.stateIO:
+                    break;
+                case ProgramState_t.stateOfflineData:
+                    break;
+                case ProgramState_t.stateSetTime:
+                    break;
+                case ProgramState_t.stateMifareSettings:
+                    break;
+                case ProgramState_t.stateProgramDevice:
+                    break;
+                case ProgramState_t.stateValidFile:
+                    if (DeviceDiscovery.CurrentDevice != null)
+                        SetStateInfo(ProgramState_t.stateStartup, "");
+                    break;
+            }
+
+            if (DeviceCount == 0) {
+                eDev = devEmu;
+                if (eDev != null) {
+                    eDev.Initialize();
+                    _DeviceDiscovery.AddDevice(devEmu);
+                }
+            }
+        }
+
+        public void Form1_OnDeviceArrived(dradatixDeviceDiscovery DeviceDiscovery) {
+
+            SetStateInfo(ProgramState_t.stateStartup, "");
+
+            if ((DeviceDiscovery.CurrentDevice != null) && (_HexFileName != "")) {
+                CheckFirmware();
+            }
+
+            Form1_UpdateStatus(DeviceDiscovery);
+        }
+
+        public void Form1_OnDeviceRemoved(dradatixDeviceDiscovery DeviceDiscovery) {
+            HexData = null;
+            SetStateInfo(ProgramState_t.stateStartup, "");
+            Form1_UpdateStatus(DeviceDiscovery);
+        }
+
+        public void Form1_OnDeviceChanged(dradatixDeviceDiscovery DeviceDiscovery) {
+        }
+
+        private string getAppRegString() {
+            if ((companyRegName.Length > 0) && (appName.Length > 0))
+                    return string.Format(@"HKEY_CURRENT_USER\Software\{0}\{1}",companyRegName,appName);
+            else
+                return string.Format(@"HKEY_CURRENT_USER\Software\{0}\{1}", "RenleVio", "obrera");
+
+        }
+
+        private string getAppRegStringOld() {
+            return string.Format(@"HKEY_CURRENT_USER\Software\{0}\{1}", "GalriLio", "evvera");
+        }
+
+        private void RegLoadPos() {
+           
+            string strong = getAppRegString();
+
+            int regtop = Convert.ToInt32(Microsoft.Win32.Registry.GetValue(strong, "PosTop", -1));
+            int regleft = Convert.ToInt32(Microsoft.Win32.Registry.GetValue(strong, "PosLeft", -1));
+
+            if ( (regleft <0) || (regtop<0) )
+            {
+               strong = getAppRegStringOld();
+
+               regtop = Convert.ToInt32(Microsoft.Win32.Registry.GetValue(strong, "PosTop", -1));
+               regleft = Convert.ToInt32(Microsoft.Win32.Registry.GetValue(strong, "PosLeft", -1));
+            }
+            if ((regleft > 0) && (regtop > 0)) {
+
+                this.StartPosition = FormStartPosition.Manual;
+                this.Location = new Point(regleft, regtop);
+            }
+        }
+        private string RegLoadPanel()
+        {
+            string strPanel;
+
+            string strong = getAppRegString();
+            strPanel = Convert.ToString(Microsoft.Win32.Registry.GetValue(strong, "Panel", ""));
+
+            if (string.IsNullOrEmpty(strPanel))
+            { 
+               strong = getAppRegStringOld();
+               strPanel = Convert.ToString(Microsoft.Win32.Registry.GetValue(strong, "Panel", ""));
+            }
+
+            if (string.IsNullOrEmpty(strPanel))
+            {
+                return "";
+            }
+            return strPanel;
+
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        private bool RegLoadInternalMode()
+        {
+            bool internalFunctions;
+            string strong = getAppRegString();
+            internalFunctions = Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(strong, "Internal", false));
+            if (internalFunctions)
+                return true;
+
+            string strong1 = @"HKEY_CURRENT_USER\Software\RenleVio";
+            return Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(strong1, "Internal", false));
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        private bool RegLoadDebugMode()
+        {
+            bool debugFunctions;
+            string strong = getAppRegString();
+            debugFunctions = Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(strong, "Debug", false));
+            if (debugFunctions == true)
+                return true;
+
+            string strong1 = @"HKEY_CURRENT_USER\Software\RenleVio";
+            return Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(strong1, "Debug", false));
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        private bool RemoveThreeNode(string name, TreeNodeCollection list)
+        {
+            int pos1;
+            pos1 = -1;
+            foreach (TreeNode local in list)
+            {
+                pos1 = pos1 + 1;
+                if ((local.Nodes != null) && this.RemoveThreeNode(name, local.Nodes))
+                {
+                    return true;
+                }
+                if (local.Text == name)
+                {
+                    local.Remove();
+                    return true;
+                }
+            }
+            return false;
+        }
+        /// <summary>
+        /// remove tree nodes that are flagged as disabled
+        /// </summary>
+        /// <param name="list"></param>
+        private void PruneTree(TreeNodeCollection list) {
+            Boolean rc = true;
+            while (rc) {
+                rc = false;
+                foreach (TreeNode local in list) {
+                    Boolean disabled = false;
+                    if (local.Nodes==null || local.Nodes.Count == 0)
+                    {
+                        sePanelData p = this.FindPanel(local.Name);
+                        if (p == null)
+                            disabled = true;
+                        else
+                            disabled = p.disabled;
+                    }
+                    if (disabled) {
+                        local.Remove();
+                        rc = true;
+                        break;
+                    }
+                }
+            }
+        }
+
+        private void AddPanels() {
+            PanelData.Clear();
+            PanelData.Add( new sePanelData("nodeDipSwitch", "SW DIP Switch", pnlDipSwitch) );
+            PanelData.Add(new sePanelData("nodeOSDPSettings", "OSDP Settings", pnlOSDPSettings));
+            PanelData.Add(new sePanelData("nodeTime", "Date/Time", pnlTime));
+            PanelData.Add(new sePanelData("nodeWallReaderSettings", "Wall Reader Settings", pnlWallReaderSettings));
+            PanelData.Add(new sePanelData("nodeOfflineData", "Offline Data", pnlOfflineData));
+            PanelData.Add(new sePanelData("nodeCDInterface", "Clock/Data Interface", pnlCDInterface));
+            PanelData.Add(new sePanelData("nodeWiegandInterface", "Wiegand Interface", pnlWiegandInterface));
+            PanelData.Add(new sePanelData("nodeMifareSettings", "Mifare Settings", pnlMifareSettings));
+            PanelData.Add(new sePanelData("nodeDESfireSettings", "DESFire Settings", pnlDESfireSettings));
+            PanelData.Add(new sePanelData("nodeSDRSettings", "SDR Settings", pnlSDRSettings));
+            PanelData.Add(new sePanelData("nodeFirmware", "Firmware", pnlFirmware));
+        }
+    }
+}

@@ -1,0 +1,7 @@
+public class HexCtrlOff : HexCtrl
+{
+    public HexCtrlOff()
+    {
+
+    }
+}

@@ -1,0 +1,287 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Runtime.InteropServices;
+
+public partial class Firmware
+{
+	private string FileName;
+
+	private byte[] data;
+
+	private bool ImgLoaded;
+
+	private int lastErr;
+
+	private byte compareRec;
+
+	private byte compareErr;
+
+	public ArrayList BinData;
+
+	public uint ProgramLength;
+
+	public uint StartAddress;
+
+	public ArrayList recList;
+
+	private byte[] GetBytes(string str)
+	{
+		int length = str.Length;
+		int count = length / 2;
+		bool highNibble = true;
+		if (length % 2 != 0)
+		{
+			highNibble = false;
+			count++;
+		}
+		byte[] array = new byte[count];
+		int index = 0;
+		for (int i = 0; i < length; i++)
+		{
+			byte digit = (byte)"0123456789abcdefABCDEF".IndexOf(str[i]);
+			if (digit > 15)
+			{
+				digit = (byte)(digit - 6);
+			}
+			if (highNibble)
+			{
+				array[index] = (byte)(array[index] | (digit << 4));
+				highNibble = false;
+			}
+			else
+			{
+				array[index] = (byte)(array[index] | digit);
+				index++;
+				highNibble = true;
+			}
+		}
+		return array;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	private bool GetHexStr(string str, byte[] @out)
+	{
+		if (str.IndexOf(':') < 0)
+		{
+			return false;
+		}
+		if (str.Length >= 1)
+		{
+			return true;
+		}
+		return false;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	private bool newGetNextLine(StreamReader f, ref byte[] buf)
+	{
+		string text = f.ReadLine();
+		if (text == null)
+		{
+			return false;
+		}
+		if (text.Length < 1)
+		{
+			return false;
+		}
+		int colon = text.IndexOf(':');
+		if (colon < 0)
+		{
+			return false;
+		}
+		buf = GetBytes(text.Substring(colon + 1));
+		return true;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	private bool GetNextLine(StreamReader f, ref byte[] buf, [MarshalAs(UnmanagedType.U1)] bool fail)
+	{
+		string text = f.ReadLine();
+		if (text == null)
+		{
+			return false;
+		}
+		if (text.Length < 1)
+		{
+			return false;
+		}
+		int colon = text.IndexOf(':');
+		if (colon < 0)
+		{
+			return false;
+		}
+		buf = GetBytes(text.Substring(colon + 1));
+		return true;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	private unsafe bool Line2Buf(byte[] line, byte* buf, int bufsize)
+	{
+		int length = line.Length;
+		if (length > bufsize)
+		{
+			return false;
+		}
+		for (int num = 0; num < length; num++)
+		{
+			buf[num] = line[num];
+		}
+		return true;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	private bool RecExpected(hex_rec_t rec, uint RecAddress)
+	{
+		if (rec == null)
+		{
+			return false;
+		}
+		if (RecAddress < rec.MinAddress)
+		{
+			return false;
+		}
+		uint absMaxAddress = rec.AbsMaxAddress;
+		if (absMaxAddress != 0 && RecAddress > absMaxAddress)
+		{
+			return false;
+		}
+		if (RecAddress < rec.MaxAddress + 4097u)
+		{
+			return true;
+		}
+		return false;
+	}
+
+	private hex_rec_t LocateRec(hex_rec_t skpipRec, uint RecAddress)
+	{
+		foreach (hex_rec_t rec in recList)
+		{
+			if (rec == skpipRec)
+			{
+				continue;
+			}
+			if (RecExpected(rec, RecAddress))
+			{
+				return rec;
+			}
+		}
+		return null;
+	}
+
+	private unsafe void TrimRec(hex_rec_t rec)
+	{
+		if (rec == null)
+		{
+			return;
+		}
+		uint minAddress = rec.MinAddress;
+		uint alignedMin = minAddress - (minAddress & 3);
+		rec.MinAddress = alignedMin;
+		uint lengthBase = 1u - alignedMin;
+		uint maxAddress = rec.MaxAddress;
+		uint newMax = maxAddress + (lengthBase + maxAddress & 3);
+		rec.MaxAddress = newMax;
+		uint length = lengthBase + newMax;
+		rec.RegionDataLen = length;
+		rec.ProgramAddress = (alignedMin | 0x80000000u);
+		rec.RegionDataChecksum = CalculateCrc((sbyte*)rec.RegionData, length);
+		rec.RegionDataChecksum16 = CalculateCrc((sbyte*)rec.RegionData, 16u);
+	}
+
+	public Firmware(string fn)
+		: this()
+	{
+		LoadFile(fn);
+	}
+
+	public Firmware()
+	{
+		FileName = "";
+		data = null;
+		recList = new ArrayList();
+		ImgLoaded = false;
+	}
+
+	public hex_rec_t FindRec(uint RecAddress, uint RecLength)
+	{
+		foreach (hex_rec_t rec in recList)
+		{
+			if (rec.MinAddress >= RecAddress && rec.MaxAddress <= RecAddress + RecLength)
+			{
+				return rec;
+			}
+		}
+		return null;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public virtual unsafe bool Compare(Firmware other)
+	{
+		compareRec = 0;
+		compareErr = 0;
+		if (other == null)
+		{
+			compareErr = 1;
+			return false;
+		}
+		foreach (hex_rec_t rec in recList)
+		{
+			compareRec = (byte)(compareRec + 1);
+			byte checkType = rec.checkType;
+			uint minAddress = rec.MinAddress;
+			hex_rec_t otherRec = other.FindRec(minAddress, 1u - minAddress + rec.MaxAddress);
+			if (otherRec == null)
+			{
+				if (checkType == 48)
+				{
+					compareErr = 2;
+					return false;
+				}
+				continue;
+			}
+			byte otherCheckType = otherRec.checkType;
+			if (otherCheckType > checkType)
+			{
+				checkType = otherCheckType;
+			}
+			if (checkType == 16)
+			{
+				continue;
+			}
+			if (rec.MinAddress != otherRec.MinAddress)
+			{
+				compareErr = 3;
+				return false;
+			}
+			if (rec.MaxAddress < otherRec.MaxAddress)
+			{
+				compareErr = 4;
+				return false;
+			}
+			uint regionDataLen = rec.RegionDataLen;
+			if (regionDataLen < otherRec.RegionDataLen)
+			{
+				compareErr = 5;
+				return false;
+			}
+			for (int num = 0; (uint)num < regionDataLen; num++)
+			{
+				if (((byte*)rec.RegionData)[num] != ((byte*)otherRec.RegionData)[num])
+				{
+					lastErr = num;
+					compareErr = 6;
+					return false;
+				}
+			}
+		}
+		if (compareRec == 0)
+		{
+			compareErr = 8;
+			return false;
+		}
+		compareRec = 0;
+		compareErr = 0;
+		return true;
+	}
+}

@@ -1,0 +1,223 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace evvera
+{
+	public class dradatixDeviceDiscovery : Component
+	{
+		public delegate void StringEventHandler(object sender, StringEventArgs str);
+
+		private ushort VendorId;
+
+		private ushort ProductId;
+
+		private unsafe char* DeviceId;
+
+		private string DevId;
+
+		private unsafe _SP_DEVICE_INTERFACE_DETAIL_DATA_W* DeviceInterfaceData;
+
+		private DeviceEventHandler newDeviceHandler;
+
+		private DeviceEventHandler deviceArrivedHandler;
+
+		private DeviceEventHandler deviceRemovedHandler;
+
+		public List<dradatixDevice> Devices;
+
+		public dradatixDevice CurrentDevice;
+
+		private StringEventHandler debugMessageHandler;
+
+		public event DeviceEventHandler OnNewDevice
+		{
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			add
+			{
+				newDeviceHandler = (DeviceEventHandler)Delegate.Combine(newDeviceHandler, value);
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			remove
+			{
+				newDeviceHandler = (DeviceEventHandler)Delegate.Remove(newDeviceHandler, value);
+			}
+		}
+
+		protected void raise_OnNewDevice(dradatixDeviceDiscovery value0)
+		{
+			DeviceEventHandler deviceEventHandler;
+			deviceEventHandler = newDeviceHandler;
+			if (deviceEventHandler != null)
+			{
+				deviceEventHandler(value0);
+			}
+		}
+
+		public event DeviceEventHandler OnDeviceArrived
+		{
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			add
+			{
+				deviceArrivedHandler = (DeviceEventHandler)Delegate.Combine(deviceArrivedHandler, value);
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			remove
+			{
+				deviceArrivedHandler = (DeviceEventHandler)Delegate.Remove(deviceArrivedHandler, value);
+			}
+		}
+
+		protected void raise_OnDeviceArrived(dradatixDeviceDiscovery value0)
+		{
+			DeviceEventHandler deviceEventHandler;
+			deviceEventHandler = deviceArrivedHandler;
+			if (deviceEventHandler != null)
+			{
+				deviceEventHandler(value0);
+			}
+		}
+
+		public event DeviceEventHandler OnDeviceRemoved
+		{
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			add
+			{
+				deviceRemovedHandler = (DeviceEventHandler)Delegate.Combine(deviceRemovedHandler, value);
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			remove
+			{
+				deviceRemovedHandler = (DeviceEventHandler)Delegate.Remove(deviceRemovedHandler, value);
+			}
+		}
+
+		protected void raise_OnDeviceRemoved(dradatixDeviceDiscovery value0)
+		{
+			DeviceEventHandler deviceEventHandler;
+			deviceEventHandler = deviceRemovedHandler;
+			if (deviceEventHandler != null)
+			{
+				deviceEventHandler(value0);
+			}
+		}
+
+		public void SetCallback(IComponent component)
+		{
+		}
+
+		public void RemoveDevice(dradatixDevice device)
+		{
+			object[] array = new object[0];
+			object[] args;
+			args = array;
+			DebugMessage("Device removed", args);
+			device.OnClose -= DeviceClose;
+			Devices.Remove(device);
+			if (CurrentDevice == device)
+			{
+				CurrentDevice = null;
+				raise_OnDeviceRemoved(this);
+				switch (device.DeviceFamily)
+				{
+				case 98:
+				case 99:
+					device.Initialize();
+					break;
+				}
+			}
+		}
+
+		public void KillDevice(dradatixDevice device)
+		{
+			RemoveDevice(device);
+		}
+
+		public event StringEventHandler OnDebugMessage
+		{
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			add
+			{
+				debugMessageHandler = (StringEventHandler)Delegate.Combine(debugMessageHandler, value);
+			}
+			[MethodImpl(MethodImplOptions.Synchronized)]
+			remove
+			{
+				debugMessageHandler = (StringEventHandler)Delegate.Remove(debugMessageHandler, value);
+			}
+		}
+
+		protected void raise_OnDebugMessage(object value0, StringEventArgs value1)
+		{
+			StringEventHandler stringEventHandler;
+			stringEventHandler = debugMessageHandler;
+			if (stringEventHandler != null)
+			{
+				stringEventHandler(value0, value1);
+			}
+		}
+
+		private unsafe void ReleaseResources()
+		{
+			if (DeviceId != null)
+			{
+				Module1.delete((void*)DeviceId);
+			}
+			if (DeviceInterfaceData != null)
+			{
+				Module1.delete((void*)DeviceInterfaceData);
+			}
+			List<dradatixDevice> list = new List<dradatixDevice>(Devices);
+			foreach (dradatixDevice current in list)
+			{
+				Devices.Remove(current);
+			}
+			if (Devices is IDisposable)
+			{
+				(Devices as IDisposable).Dispose();
+			}
+			Devices = null;
+		}
+
+		private void DebugMessage(string str, params object[] args)
+		{
+			string.Format(str, args);
+			StringEventArgs e;
+			e = new StringEventArgs(string.Format(str, args));
+			raise_OnDebugMessage(this, e);
+		}
+
+		private void DeviceDebugMessages(object sender, StringEventArgs StringEvent)
+		{
+			raise_OnDebugMessage(this, StringEvent);
+		}
+
+		private void DeviceClose(object sender)
+		{
+			RemoveDevice((dradatixDevice)sender);
+		}
+
+		[HandleProcessCorruptedStateExceptions]
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					ReleaseResources();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+}
