@@ -5,6 +5,24 @@ using System.IO;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 
+public enum FirmwareError_t
+{
+	None = 0,
+	FE_OK = 0,
+	Empty = 1,
+	FE_NoData = 1,
+	InvalidDevice = 2,
+	OutOfRange = 3,
+	FE_Incompatible = 3,
+	FE_NotMatching = 4
+}
+
+public enum WriteDeviceError_t
+{
+	WD_NOT_READY = 1,
+	WD_DEVICE_LOST = 2
+}
+
 public partial class dradatixDevice : IDisposable
 {
 	private int state = 0;
@@ -87,6 +105,22 @@ public partial class dradatixDevice : IDisposable
 		FirmwareName = "";
 		FirmwareStream = null;
 		version = (revision = (SignSupported = 0));
+	}
+
+	public unsafe dradatixDevice(string path)
+		: this()
+	{
+		DevicePath = path.ToLower();
+		wcPath = (char*)(void*)Marshal.StringToHGlobalUni(path);
+		WriteHandle = Module1.CreateFileW(wcPath, 0x40000000u, 3u, IntPtr.Zero, 3u, 0u, IntPtr.Zero);
+		ReadHandle = Module1.CreateFileW(wcPath, 0x80000000u, 3u, IntPtr.Zero, 3u, 0u, IntPtr.Zero);
+		isValid = WriteHandle != (void*)new IntPtr(-1) && ReadHandle != (void*)new IntPtr(-1);
+		Identifier = path;
+	}
+
+	public unsafe dradatixDevice(_SP_DEVICE_INTERFACE_DETAIL_DATA_W* DeviceInterfaceData)
+		: this(new string((char*)((byte*)DeviceInterfaceData + 4)))
+	{
 	}
 
 	private unsafe void ReleaseDeviceResources()
@@ -414,6 +448,190 @@ public partial class dradatixDeviceMem : dradatixDevice
 		{
 			dradatixRegionData.Dispose();
 			MemoryData = null;
+		}
+	}
+
+	public override unsafe void Initialize()
+	{
+		this.ReadMemoryMaps();
+		if (!this.DeviceMemoryValid() || !this.ReadMemory())
+		{
+			return;
+		}
+		if (this.Interfaces.Count == 0)
+		{
+			this.Interfaces.Add(new dradatixSystemMap(this));
+			this.Interfaces.Add(new dradatixMifareMap(this));
+			this.Interfaces.Add(new dradatixOSDPMap(this));
+			this.Interfaces.Add(new dradatixMadMap(this));
+			this.Interfaces.Add(new dradatixWiegandMap(this));
+			this.Interfaces.Add(new dradatixCDMap(this));
+			this.Interfaces.Add(new dradatixTimeMap(this));
+			this.Interfaces.Add(new seDFMap(this));
+			this.Interfaces.Add(new seDFKeyMap(this));
+			this.Interfaces.Add(new seSDRMap(this));
+			this.Interfaces.Add(new seWallReaderMap(this));
+			this.Interfaces.Add(new seOfflineDataMap(this));
+		}
+		else
+		{
+			this.posInit();
+		}
+	}
+
+	public virtual unsafe void ReadMemoryMaps()
+	{
+		this.DebugMessage("Reading Memory Maps", new object[0]);
+		this.MemoryRegionsDetected = 0;
+		byte[] packet = new byte[65];
+		fixed (byte* ptr = packet)
+		{
+			if (!this.SendCmdEx(2, 1) || !this.ReadBuffEx(ptr, 65, 0) || ptr[1] != 2)
+			{
+				this.DebugMessage("Query device failed", new object[0]);
+				return;
+			}
+			this.BytesPerPacket = ptr[2];
+			this.DeviceFamily = ptr[3];
+			this.BytesPerAddress = 1;
+			while (this.MemoryRegionsDetected < 6 && ptr[4 + this.MemoryRegionsDetected * 9] != 0xFF)
+			{
+				*(this.MemoryRegions + this.MemoryRegionsDetected) = *(_MEMORY_REGION*)(ptr + 4 + this.MemoryRegionsDetected * 9);
+				this.MemoryRegionsDetected++;
+			}
+		}
+		this.DebugMessage("Read - {0} Memory Regions", new object[]
+		{
+			this.MemoryRegionsDetected
+		});
+	}
+
+	public unsafe int ReadMemoryArea(uint Address, int Length, sbyte* Data)
+	{
+		byte[] packet = new byte[65];
+		fixed (byte* ptr = packet)
+		{
+			for (int done = 0; done < Length; done += 58)
+			{
+				int size = Math.Min(Length - done, 58);
+				Array.Clear(packet, 0, 65);
+				ptr[1] = 7;
+				*(uint*)(ptr + 2) = Address + (uint)done;
+				ptr[6] = (byte)size;
+				if (!this.WriteBufEx(ptr, 65, 0) || !this.ReadBuffEx(ptr, 65, 0) || ptr[1] != 7)
+				{
+					return -1;
+				}
+				Marshal.Copy(packet, 65 - size, (IntPtr)(Data + done), size);
+			}
+		}
+		return Length;
+	}
+
+	protected unsafe bool WriteMemoryArea(uint Address, int Length, byte* Data)
+	{
+		byte[] packet = new byte[65];
+		fixed (byte* ptr = packet)
+		{
+			for (int done = 0; done < Length; done += 58)
+			{
+				int size = Math.Min(Length - done, 58);
+				Array.Clear(packet, 0, 65);
+				ptr[1] = 5;
+				*(uint*)(ptr + 2) = Address + (uint)done;
+				ptr[6] = (byte)size;
+				Marshal.Copy((IntPtr)(Data + done), packet, 65 - size, size);
+				if (!this.WriteBufEx(ptr, 65, 0))
+				{
+					return false;
+				}
+			}
+		}
+		return this.SendCmdEx(6, 1);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe bool ReadMemory()
+	{
+		if (this.DeviceMemory == null)
+		{
+			this.DeviceMemory = (sbyte*)Module1.malloc(256u);
+		}
+		if (this.ReadMemoryArea((this.newProtocol == 0) ? 15728640u : 0u, 256, this.DeviceMemory) == 256)
+		{
+			return true;
+		}
+		Module1.free((void*)this.DeviceMemory);
+		this.DeviceMemory = null;
+		return false;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public override bool Read()
+	{
+		return this.ReadMemory() && this.posInit();
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public override unsafe bool Write()
+	{
+		if (this.DeviceMemory == null || !this.WriteMemoryArea((this.newProtocol == 0) ? 15728640u : 0u, 256, (byte*)this.DeviceMemory))
+		{
+			this.DebugMessage("Write failed", new object[0]);
+			return false;
+		}
+		bool verified = this.VerifyMemory() == 0;
+		return this.Read() && verified;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public override bool EraseDevice()
+	{
+		return this.SendCmdEx(4, 1);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe bool SendCmdEx(byte Cmd, int Retries)
+	{
+		byte[] packet = new byte[65];
+		packet[1] = Cmd;
+		fixed (byte* ptr = packet)
+		{
+			for (int i = 0; i < Retries; i++)
+			{
+				if (this.WriteBufEx(ptr, 65, 0))
+				{
+					return true;
+				}
+			}
+		}
+		return false;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public virtual unsafe bool WriteBufEx(void* Buffer, int BytesToWrite, int Timeout)
+	{
+		uint written = 0u;
+		return Module1.WriteFile(this.WriteHandle, Buffer, (uint)BytesToWrite, &written, IntPtr.Zero) != 0 && written == (uint)BytesToWrite;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public virtual unsafe bool ReadBuffEx(void* Buffer, int BytesToRead, int Timeout)
+	{
+		uint read = 0u;
+		return Module1.ReadFile(this.ReadHandle, Buffer, (uint)BytesToRead, &read, IntPtr.Zero) != 0 && read == (uint)BytesToRead;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe bool newSendMessage(byte[] msg, int Timeout)
+	{
+		byte[] packet = new byte[65];
+		packet[1] = (byte)msg.Length;
+		Array.Copy(msg, 0, packet, 2, msg.Length);
+		packet[64] = this.ComputeCrc(packet);
+		fixed (byte* ptr = packet)
+		{
+			return this.WriteBufEx(ptr, 65, Timeout);
 		}
 	}
 
@@ -827,6 +1045,7 @@ public partial class dradatixDeviceMemEmu : dradatixDeviceMem
 		{
 			this.configBuffer = 15728640u;
 			this.emuName = name;
+			this.Identifier = name;
 			this.writeIndex = 0;
 			this.readIndex = 0;
 			this.memoryList = new ArrayList();
@@ -891,6 +1110,86 @@ public partial class dradatixDeviceMemEmu : dradatixDeviceMem
 			}
 		}
 		return null;
+	}
+
+	public virtual unsafe buf_t FindNewMemoryBuf(uint Address)
+	{
+		buf_t buf_t = this.FindMemoryBuf(Address);
+		if (buf_t == null)
+		{
+			buf_t = new buf_t();
+			buf_t.Address = Address >> 20 << 20;
+			buf_t.Length = 1048576u;
+			buf_t.Data = (byte*)Module1.malloc(buf_t.Length);
+			for (uint i = 0u; i < buf_t.Length; i++)
+			{
+				buf_t.Data[i] = 0xFF;
+			}
+			this.memoryList.Add(buf_t);
+		}
+		return buf_t;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public override unsafe bool WriteBufEx(void* Buffer, int BytesToWrite, int Timeout)
+	{
+		byte* packet = (byte*)Buffer;
+		byte* last = (byte*)this.lastWrite;
+		for (int i = 0; i < 65; i++)
+		{
+			last[i] = packet[i];
+		}
+		this.writeIndex++;
+		this.lastWriteOk = true;
+		uint address = *(uint*)(packet + 2);
+		int size = packet[6];
+		switch (packet[1])
+		{
+		case 4:
+			this.Clear();
+			break;
+		case 5:
+		{
+			byte* memory = this.FindNewMemoryBuf(address).Data + (address & 0xFFFFF);
+			for (int j = 0; j < size; j++)
+			{
+				memory[j] = packet[65 - size + j];
+			}
+			break;
+		}
+		case 8:
+			this.DebugMessage("Emulated device Reset", new object[0]);
+			break;
+		}
+		return true;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public override unsafe bool ReadBuffEx(void* Buffer, int BytesToRead, int Timeout)
+	{
+		if (!this.lastWriteOk)
+		{
+			return false;
+		}
+		this.lastWriteOk = false;
+		this.readIndex++;
+		byte* packet = (byte*)Buffer;
+		byte* last = (byte*)this.lastWrite;
+		for (int i = 0; i < 65; i++)
+		{
+			packet[i] = last[i];
+		}
+		if (packet[1] == 7)
+		{
+			uint address = *(uint*)(packet + 2);
+			int size = packet[6];
+			byte* memory = this.FindNewMemoryBuf(address).Data + (address & 0xFFFFF);
+			for (int j = 0; j < size; j++)
+			{
+				packet[65 - size + j] = memory[j];
+			}
+		}
+		return true;
 	}
 
 	public override unsafe void ReadMemoryMaps()

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
+    public delegate void dradatixValueEventHandler(dradatixValue val);
+
     public class dradatixValue
     {
         protected evvera.dradatixDeviceDiscovery Discovery;

@@ -3,6 +3,14 @@ using evvera;
 
 namespace evvera
 {
+    public enum seValType_t_
+    {
+        boolean = 0,
+        seBool = 0,
+        combobox,
+        numbox
+    }
+
     public partial class seTestValue
     {
         public seValType_t_ valType;
@@ -278,6 +286,14 @@ namespace evvera
             v.valInt = @in;
             valList.Add((object)v);
             return true;
+        }
+        public bool isValBox(seVal v)
+        {
+            throw new NotImplementedException("issue 7");
+        }
+        public bool addNums(int first, int last, int step)
+        {
+            throw new NotImplementedException("issue 7");
         }
         public unsafe bool addCombo(int idx, string name)
         {

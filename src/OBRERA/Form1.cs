@@ -432,7 +432,7 @@ namespace evvera
             }
         }
 
-        private void renleVioWebsiteToolStripMenuItem_Click(object sender, EventArgs e)
+        private void securityEngineeringWebsiteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Process.Start("http://www.vendor-site.example/");
         }

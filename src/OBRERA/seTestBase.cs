@@ -10,6 +10,11 @@ namespace evvera
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
     
+    public enum seTestStatus_t_ { None, Complete, Pass, Fail, Error, NotImplemented, TimedOut }
+    public enum seTestExec_t_ { None, Run, Error }
+    public enum seTestDebugLevel_t { Error, Warning, Info, Debug, Trace }
+    public enum seTestDeviceEmuState_t_ { OFF, ON }
+
     public partial class seTestBase
         : System.ComponentModel.Component
     {
@@ -1815,6 +1820,50 @@ namespace evvera
             return seTestStatus_t_.Fail;
         }
         #region DESfire KeyNum
+        public virtual seTestStatus_t_ testCheckDesfireKeyNumEmpty()
+        {
+            throw new NotImplementedException("issue 7");
+        }
+        public virtual seTestStatus_t_ testCheckDesfireKeyNumChanged()
+        {
+            throw new NotImplementedException("issue 7");
+        }
+        public virtual seTestStatus_t_ testCheckDesfireKeyNumChangedAfterSet()
+        {
+            throw new NotImplementedException("issue 7");
+        }
+        public virtual seTestStatus_t_ testCheck_DesfireAID_Empty()
+        {
+            throw new NotImplementedException("issue 7");
+        }
+        public virtual seTestStatus_t_ testCheck_DesfireAID_Default()
+        {
+            throw new NotImplementedException("issue 7");
+        }
+        public virtual seTestStatus_t_ testCheck_DesfireAID_NotChanged()
+        {
+            throw new NotImplementedException("issue 7");
+        }
+        public virtual seTestStatus_t_ testCheck_DesfireAID_DeviceValNew()
+        {
+            throw new NotImplementedException("issue 7");
+        }
+        public virtual seTestStatus_t_ testCheck_DeviceValueDefault()
+        {
+            throw new NotImplementedException("issue 7");
+        }
+        public virtual seTestStatus_t_ testSet_chbox_Toggle_All()
+        {
+            throw new NotImplementedException("issue 7");
+        }
+        public virtual seTestStatus_t_ testCheck_DesfireAID_New(bool changed)
+        {
+            throw new NotImplementedException("issue 7");
+        }
+        public virtual seTestStatus_t_ testValue_check_chbox(seTestValue v)
+        {
+            throw new NotImplementedException("issue 7");
+        }
         public virtual seTestStatus_t_ testCheckDesfireKeyNumInputDefault()
         {
             if (this.NumberBox.Value != 0)

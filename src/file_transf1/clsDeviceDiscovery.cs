@@ -7,6 +7,8 @@ using System.Runtime.InteropServices;
 
 namespace evvera
 {
+	public delegate void DeviceEventHandler(dradatixDeviceDiscovery DeviceDiscovery);
+
 	public class dradatixDeviceDiscovery : Component
 	{
 		public delegate void StringEventHandler(object sender, StringEventArgs str);
@@ -102,6 +104,100 @@ namespace evvera
 			if (deviceEventHandler != null)
 			{
 				deviceEventHandler(value0);
+			}
+		}
+
+		public unsafe dradatixDeviceDiscovery(ushort vendorId, ushort productId)
+		{
+			VendorId = vendorId;
+			ProductId = productId;
+			DeviceId = null;
+			DeviceInterfaceData = null;
+			DevId = string.Format("vid_{0:x4}&pid_{1:x4}", vendorId, productId);
+			Devices = new List<dradatixDevice>();
+			CurrentDevice = null;
+		}
+
+		public unsafe void DiscoverDevices()
+		{
+			Guid hidGuid;
+			Module1.HidD_GetHidGuid(&hidGuid);
+			IntPtr deviceInfoSet = Module1.SetupDiGetClassDevsW(&hidGuid, IntPtr.Zero, IntPtr.Zero, 0x12u);
+			if (deviceInfoSet == new IntPtr(-1))
+			{
+				return;
+			}
+			_SP_DEVICE_INTERFACE_DATA interfaceData = default(_SP_DEVICE_INTERFACE_DATA);
+			interfaceData.cbSize = (uint)sizeof(_SP_DEVICE_INTERFACE_DATA);
+			for (uint i = 0u; Module1.SetupDiEnumDeviceInterfaces(deviceInfoSet, IntPtr.Zero, &hidGuid, i, &interfaceData) != 0; i++)
+			{
+				uint size = 0u;
+				Module1.SetupDiGetDeviceInterfaceDetailW(deviceInfoSet, &interfaceData, null, 0u, &size, IntPtr.Zero);
+				Module1.delete((void*)DeviceInterfaceData);
+				DeviceInterfaceData = (_SP_DEVICE_INTERFACE_DETAIL_DATA_W*)Module1.malloc(size);
+				DeviceInterfaceData->cbSize = (uint)((IntPtr.Size == 8) ? 8 : 6);
+				if (Module1.SetupDiGetDeviceInterfaceDetailW(deviceInfoSet, &interfaceData, DeviceInterfaceData, size, &size, IntPtr.Zero) == 0)
+				{
+					continue;
+				}
+				string path = new string((char*)((byte*)DeviceInterfaceData + 4)).ToLower();
+				if (path.Contains(DevId) && !Devices.Exists(d => d.isDevice(path)))
+				{
+					AddDevice(new dradatixDeviceMem(DeviceInterfaceData));
+				}
+			}
+			Module1.SetupDiDestroyDeviceInfoList(deviceInfoSet);
+		}
+
+		public void AddDevice(dradatixDevice device)
+		{
+			device.OnClose -= DeviceClose;
+			device.OnClose += DeviceClose;
+			device.OnDebugMessage -= DeviceDebugMessages;
+			device.OnDebugMessage += DeviceDebugMessages;
+			device.Initialize();
+			Devices.Add(device);
+			if (CurrentDevice == null)
+			{
+				CurrentDevice = device;
+			}
+			raise_OnNewDevice(this);
+			raise_OnDeviceArrived(this);
+		}
+
+		public unsafe bool RegisterDeviceChangedMessage(IntPtr hwnd)
+		{
+			int* filter = stackalloc int[8];
+			filter[0] = 32;
+			filter[1] = 5;
+			filter[2] = 0;
+			Module1.HidD_GetHidGuid((Guid*)(filter + 3));
+			filter[7] = 0;
+			return Module1.RegisterDeviceNotificationW(hwnd, filter, 0u) != IntPtr.Zero;
+		}
+
+		public unsafe void DeviceMessageHandler(ref System.Windows.Forms.Message m)
+		{
+			switch ((int)m.WParam)
+			{
+			case 0x8000:
+				DiscoverDevices();
+				break;
+			case 0x8004:
+			{
+				int* header = (int*)(void*)m.LParam;
+				if (header == null || header[1] != 5)
+				{
+					break;
+				}
+				dradatixDevice device = Devices.Find(d => d.isDevice((char*)(header + 7)));
+				if (device != null)
+				{
+					RemoveDevice(device);
+					device.Dispose();
+				}
+				break;
+			}
 			}
 		}
 

@@ -10,6 +10,18 @@ using System.Security.Principal;
 
 namespace evvera
 {
+    public enum ProgramState_t
+    {
+        PS_Begin = 0, stateStartup = 0, PROGRAM_STATE_NONE = 0,
+        PS_UpdateComplete = 1, PROGRAM_STATE_DONE_SUCCESS = 1,
+        PS_WriteFailure = 2, PROGRAM_STATE_FAIL_PROGRAM = 2,
+        PS_UpdateFailure = 3, PROGRAM_STATE_FAIL_VERIFY = 3,
+        PS_Error = 4, stateError = 4, PROGRAM_STATE_FAIL_OPEN_HEX_FILE = 4,
+        PS_Abort, PS_Warning, PS_Check, PS_Compare, PS_Erase, PS_Write,
+        stateIdle, stateFactoryReset, stateGetDevState, stateDipSwitch, stateIO, stateOfflineData,
+        stateSetTime, stateMifareSettings, stateProgramDevice, stateValidFile
+    }
+
     public partial class Form1 : Form
     {
         byte dipDeviceValue;
@@ -74,7 +86,7 @@ namespace evvera
         private Label lblMReadKey;
         private Label lblMReadKeyDev;
         private ToolStripMenuItem miHelp;
-        private ToolStripMenuItem renleVioWebsiteToolStripMenuItem;
+        private ToolStripMenuItem securityEngineeringWebsiteToolStripMenuItem;
         private Panel pnlOSDPSettings;
         private NumericUpDown numMBlock;
         private Label lblWStrLen;

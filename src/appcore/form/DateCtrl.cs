@@ -7,6 +7,14 @@ using System.Runtime.InteropServices;
 
 using msclr;
 using msclr.interop;
+
+public enum DateCtrlType
+{
+    Date = 0,
+    DATE = 0,
+    Time = 1,
+    TIME = 1
+}
 /// <summary>
 /// Controls a DateTimePicker that stores a numeral value.
 /// </summary>

@@ -326,6 +326,22 @@ public class HexCtrl : ValueControlBase
 
     }
     /// <summary>
+    /// Called when the TextBox is changed: sets each value to its byte of the hex string.
+    /// </summary>
+    public override unsafe void Change()
+    {
+        ulong* bytes = stackalloc ulong[values.Count];
+        if (HexToByte(DisplayBox.Text, bytes, (ulong)values.Count))
+        {
+            for (int i = 0; i < values.Count; i++)
+            {
+                SetValueLocked(values[i], bytes[i]);
+            }
+            Changed = true;
+        }
+        UpdateDisplay();
+    }
+    /// <summary>
     /// Event handler that sets (or clears) the value when the TextBox has been modified.
     /// </summary>
     public void hexParentChanged(Object sender, System.EventArgs e)

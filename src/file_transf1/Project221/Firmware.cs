@@ -3,6 +3,27 @@ using System.Collections;
 using System.IO;
 using System.Runtime.InteropServices;
 
+public class hex_rec_t
+{
+	public uint MinAddress;
+
+	public uint MaxAddress;
+
+	public uint AbsMaxAddress;
+
+	public uint RegionDataLen;
+
+	public uint ProgramAddress;
+
+	public byte checkType;
+
+	public unsafe byte* RegionData;
+
+	public uint RegionDataChecksum;
+
+	public uint RegionDataChecksum16;
+}
+
 public partial class Firmware
 {
 	private string FileName;
@@ -187,6 +208,22 @@ public partial class Firmware
 		rec.ProgramAddress = (alignedMin | 0x80000000u);
 		rec.RegionDataChecksum = CalculateCrc((sbyte*)rec.RegionData, length);
 		rec.RegionDataChecksum16 = CalculateCrc((sbyte*)rec.RegionData, 16u);
+	}
+
+	public void LoadFile(string fn)
+	{
+		throw new NotImplementedException("issue 6");
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe bool SetData(uint address, uint length, byte* data, byte checkType)
+	{
+		throw new NotImplementedException("issue 6");
+	}
+
+	public unsafe uint CalculateCrc(sbyte* data, uint length)
+	{
+		throw new NotImplementedException("issue 6");
 	}
 
 	public Firmware(string fn)

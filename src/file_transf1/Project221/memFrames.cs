@@ -9,6 +9,14 @@ public partial class memPos
 {
 	public delegate void memPosEventHandler(memPos Pos);
 
+	public enum rMemOptions : byte
+	{
+		MEM_OPT_RO = 0x01,
+		MEM_OPT_MASK = 0x02,
+		MEM_OPT_INVERTED = 0x08,
+		MEM_OPT_INV_WO_FF = 0x10
+	}
+
 	public string Name;
 
 	public uint Address;
@@ -212,6 +220,24 @@ public partial class memPos
 	{
 		Init(Current);
 		Device.SetMem(Address, Current);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe bool Initialize()
+	{
+		byte value;
+		if (Device == null || !Device.GetMem(Address, &value))
+		{
+			return false;
+		}
+		if (!IsFirstSet)
+		{
+			First = value;
+			IsFirstSet = true;
+		}
+		Init(value);
+		raise_OnLoaded(this);
+		return true;
 	}
 
 	public void Clear()

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Security.Cryptography;
 using Microsoft.Win32;
 using System.Diagnostics;
-using evvera.Properties;
 
 using evvera;
 using System.Runtime.InteropServices;
@@ -30,6 +29,20 @@ namespace evvera {
                 rtfInfo.ScrollToCaret();
             }
 
+        }
+
+        public string dradatixCharToStr(byte c) {
+            if (Module1.iscntrl((char)c) != 0)
+                return string.Format("0x{0:X2}", c);
+            return string.Format("'{0}'", (char)c);
+        }
+
+        private void jsonExport(string fileName) {
+            throw new NotImplementedException("issue 5");
+        }
+
+        private void jsonImport(string fileName) {
+            throw new NotImplementedException("issue 5");
         }
 
         private BoolCtrl NewBoolCtrlRO(string fn, CheckBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 valmsk, UInt64 def)

@@ -265,18 +265,18 @@ namespace evvera {
             ActivePanel = null;
             PanelData.ForEach(pd => {
                 if (!pd.disabled) {
-                    var tmpPanel = pd.pnl;
+                    var tmpPanel = pd.PanelControl;
                     if (tmpPanel == panel) {
                         ActivePanel = tmpPanel;
-                        if (!pd.pnl.Visible) {
-                            pd.pnl.Show();
+                        if (!pd.PanelControl.Visible) {
+                            pd.PanelControl.Show();
                         }
                         return;
                     }
                 }
 
-                if (pd.pnl.Visible) {
-                    pd.pnl.Hide();
+                if (pd.PanelControl.Visible) {
+                    pd.PanelControl.Hide();
                 }
             });
 
@@ -348,7 +348,7 @@ namespace evvera {
                     CurrentNodeName = found.nodeName;
                     tvIndex.SelectedNode = found.node[0];
                     lblConfigPageTitle.Text = found.nodeText;
-                    HideOtherPanels(found.pnl);
+                    HideOtherPanels(found.PanelControl);
                     return;
                 } else {
                     if (NodeNameIn != DefaultNode) {

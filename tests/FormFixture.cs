@@ -1,0 +1,49 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using evvera;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+// Starts Form1 as Program does, with the registry modes a test asks for, and reaches its parts.
+public static class FormFixture
+{
+    public const string RegPath = @"HKEY_CURRENT_USER\Software\Zenbebex\seucu";
+
+    public static Form1 Start(bool debug)
+    {
+        Registry.SetValue(RegPath, "Internal", debug ? "True" : "False");
+        Registry.SetValue(RegPath, "Debug", debug ? "True" : "False");
+        Form1 form = new Form1();
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
+    public static T Get<T>(object obj, string name)
+    {
+        for (Type t = obj.GetType(); t != null; t = t.BaseType)
+        {
+            FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            if (f != null)
+                return (T)f.GetValue(obj);
+        }
+        throw new MissingFieldException(name);
+    }
+
+    public static void Click(Form1 form, string item)
+    {
+        object control = Get<object>(form, item);
+        if (control is ToolStripItem)
+            ((ToolStripItem)control).PerformClick();
+        else
+            ((Button)control).PerformClick();
+        Application.DoEvents();
+    }
+
+    public static string Log(Form1 form)
+    {
+        return Get<RichTextBox>(form, "rtfInfo").Text;
+    }
+}
