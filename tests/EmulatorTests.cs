@@ -1,0 +1,80 @@
+using System.Windows.Forms;
+using evvera;
+using Xunit;
+
+public class EmulatorTests
+{
+    static Form1 Connect()
+    {
+        var form = FormFixture.Start(true);
+        FormFixture.Click(form, "miDeviceEmulator");
+        return form;
+    }
+
+    [Fact]
+    public void EmulatorConnectsAndDisconnects()
+    {
+        var form = Connect();
+        Assert.Equal("Device connected EMU", form.statusLabel.Text);
+        Assert.Equal("Emu", FormFixture.Get<ToolStripStatusLabel>(form, "statusCurrentDev").Text);
+        Assert.Contains("Emulated Read - 4 Memory Regions", FormFixture.Log(form));
+        Assert.Contains("Device count: 1", FormFixture.Log(form));
+        FormFixture.Click(form, "miDeviceEmulator");
+        Assert.Equal("No devices connected", form.statusLabel.Text);
+        form.Close();
+    }
+
+    [Fact]
+    public void RestartResetsTheEmulator()
+    {
+        var form = Connect();
+        FormFixture.Click(form, "btnRestart");
+        FormFixture.Click(form, "miDeviceRestart");
+        string log = FormFixture.Log(form);
+        Assert.Equal(2, CountOf(log, "Resetting device"));
+        Assert.Equal(2, CountOf(log, "Emulated device Reset"));
+        form.Close();
+    }
+
+    static int CountOf(string text, string part)
+    {
+        return (text.Length - text.Replace(part, "").Length) / part.Length;
+    }
+
+    [Fact]
+    public unsafe void EraseLeavesTheSettingsAreaErased()
+    {
+        var form = Connect();
+        byte* mem = form.devEmu.GetBuf();
+        mem[0x7C] = 0x01;
+        FormFixture.Click(form, "miEraseDevice");
+        Assert.Equal("Erase complete", FormFixture.Get<Label>(form, "lblProgrammingStatus").Text);
+        mem = form.devEmu.GetBuf();
+        for (int i = 0; i < 256; i++)
+            Assert.Equal(0xFF, mem[i]);
+        Assert.Equal("Device connected EMU", form.statusLabel.Text);
+        form.Close();
+    }
+
+    [Fact]
+    public unsafe void FormatWritesEveryPositionErased()
+    {
+        var form = Connect();
+        byte* mem = form.devEmu.GetBuf();
+        for (int i = 0; i < 256; i++)
+            mem[i] = 0x00;
+        Assert.True(form.devEmu.Read());
+        FormFixture.Click(form, "miToolsFormat");
+        Assert.Equal(0xFF, mem[0x7C]);
+        Assert.Equal(0xFF, mem[0x31]);
+        form.Close();
+    }
+
+    [Fact]
+    public void WriteOfAnUnchangedDeviceVerifies()
+    {
+        var form = Connect();
+        Assert.True(form._DeviceDiscovery.CurrentDevice.Write());
+        form.Close();
+    }
+}
