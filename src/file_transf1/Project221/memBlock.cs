@@ -130,7 +130,7 @@ public class SDR_Map : memBlock
 	{
 		Name = "SDR";
 		Address = 0x7C;
-		Positions = new memPos[] { new memPos("Flags1", 0, 0, 0), new memPos("Flags2", 0, 0, 0) };
+		Positions = new memPos[] { new memPos("Flags1", 0, 0, 4), new memPos("Flags2", 0, 0, 4) };
 	}
 }
 

@@ -154,6 +154,20 @@ public class ValCtrl : DecimalCtrl
     {
         return (decimal)((valuemask & aVal));
     }
+
+    public override void Change()
+    {
+        // Update the parameter field itself
+        ulong val = (ulong)GetParent();
+        ulong mval = (ulong)value.GetValue();
+
+        if ((DisValSet == false) || (mval != DisVal))
+        {
+            SetValueLocked((~valuemask & mval) | (valuemask & val));
+            Changed = true;
+            UpdateDisplay();
+        }
+    }
 }
 
 
