@@ -10,6 +10,8 @@ using System.Diagnostics;
 using evvera;
 using System.Runtime.InteropServices;
 using System.IO.Compression;
+using System.IO;
+using System.Web.Script.Serialization;
 
 namespace evvera {
     public partial class Form1 : Form {
@@ -37,12 +39,34 @@ namespace evvera {
             return string.Format("'{0}'", (char)c);
         }
 
+        private List<_CtrlRoot> AllCtrls() {
+            var all = new List<_CtrlRoot>();
+            all.AddRange(_BoolCtrls);
+            all.AddRange(_ValCtrls);
+            all.AddRange(_RadioCtrls);
+            all.AddRange(_ComboCtrls);
+            all.AddRange(_HexCtrls);
+            all.AddRange(_DateCtrls);
+            return all;
+        }
+
         private void jsonExport(string fileName) {
-            throw new NotImplementedException("issue 5");
+            var settings = new Dictionary<string, string>();
+            foreach (_CtrlRoot x in AllCtrls()) {
+                if (x.isPrintable())
+                    settings[x.printName()] = x.printValue();
+            }
+            File.WriteAllText(fileName, new JavaScriptSerializer().Serialize(settings));
         }
 
         private void jsonImport(string fileName) {
-            throw new NotImplementedException("issue 5");
+            var settings = new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(File.ReadAllText(fileName));
+            foreach (var setting in settings) {
+                foreach (_CtrlRoot x in AllCtrls()) {
+                    if (x.compareName(setting.Key))
+                        x.setValueAsString(Convert.ToString(setting.Value));
+                }
+            }
         }
 
         private BoolCtrl NewBoolCtrlRO(string fn, CheckBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 valmsk, UInt64 def)
