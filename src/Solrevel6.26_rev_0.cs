@@ -547,7 +547,7 @@ public partial class dradatixDeviceMem : dradatixDevice
 				}
 			}
 		}
-		return this.SendCmdEx(6, 1);
+		return true;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -575,13 +575,51 @@ public partial class dradatixDeviceMem : dradatixDevice
 	[return: MarshalAs(UnmanagedType.U1)]
 	public override unsafe bool Write()
 	{
-		if (this.DeviceMemory == null || !this.WriteMemoryArea((this.newProtocol == 0) ? 15728640u : 0u, 256, (byte*)this.DeviceMemory))
+		if (this.DeviceMemory == null || !this.WriteMemoryArea((this.newProtocol == 0) ? 15728640u : 0u, 256, (byte*)this.DeviceMemory) || !this.SendCmdEx(6, 1))
 		{
 			this.DebugMessage("Write failed", new object[0]);
 			return false;
 		}
 		bool verified = this.VerifyMemory() == 0;
 		return this.Read() && verified;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public override unsafe bool WriteDevice(Firmware fw)
+	{
+		if (!this.DeviceMemoryValid())
+		{
+			this.LastWriteDeviceError = WriteDeviceError_t.WD_NOT_READY;
+			return false;
+		}
+		foreach (hex_rec_t rec in fw.recList)
+		{
+			if (!this.WriteMemoryArea(rec.MinAddress, (int)rec.RegionDataLen, rec.RegionData))
+			{
+				this.LastWriteDeviceError = WriteDeviceError_t.WD_DEVICE_LOST;
+				return false;
+			}
+		}
+		if (!this.SendCmdEx(6, 1))
+		{
+			this.LastWriteDeviceError = WriteDeviceError_t.WD_DEVICE_LOST;
+			return false;
+		}
+		return true;
+	}
+
+	public override FirmwareError_t CompareFirmware(Firmware fw)
+	{
+		Firmware device = this.ReadDevice();
+		if (device == null)
+		{
+			this.LastLoadFirmwareError = FirmwareError_t.InvalidDevice;
+		}
+		else
+		{
+			this.LastLoadFirmwareError = fw.Compare(device) ? FirmwareError_t.FE_OK : FirmwareError_t.FE_NotMatching;
+		}
+		return this.LastLoadFirmwareError;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]

@@ -210,20 +210,129 @@ public partial class Firmware
 		rec.RegionDataChecksum16 = CalculateCrc((sbyte*)rec.RegionData, 16u);
 	}
 
-	public void LoadFile(string fn)
+	public unsafe void LoadFile(string fn)
 	{
-		throw new NotImplementedException("issue 6");
+		FileName = fn;
+		ArrayList bufs = new ArrayList();
+		uint baseAddress = 0u;
+		byte[] buf = null;
+		try
+		{
+			using (StreamReader f = new StreamReader(fn))
+			{
+				while (GetNextLine(f, ref buf, true))
+				{
+					byte sum = 0;
+					foreach (byte b in buf)
+					{
+						sum = (byte)(sum + b);
+					}
+					if (buf.Length < 5 || buf.Length != buf[0] + 5 || sum != 0)
+					{
+						lastErr = 1;
+						recList.Clear();
+						return;
+					}
+					switch (buf[3])
+					{
+					case 0:
+					{
+						uint address = baseAddress + (uint)((buf[1] << 8) | buf[2]);
+						hex_rec_t rec = LocateRec(null, address);
+						if (rec == null)
+						{
+							rec = new hex_rec_t();
+							rec.MinAddress = address;
+							rec.MaxAddress = address;
+							rec.AbsMaxAddress = baseAddress | 0xFFFFu;
+							recList.Add(rec);
+							bufs.Add(new byte[0]);
+						}
+						byte[] data = (byte[])bufs[recList.IndexOf(rec)];
+						uint end = address - rec.MinAddress + buf[0];
+						if (end > data.Length)
+						{
+							int old = data.Length;
+							Array.Resize(ref data, (int)end);
+							for (int i = old; i < data.Length; i++)
+							{
+								data[i] = 0xFF;
+							}
+							bufs[recList.IndexOf(rec)] = data;
+							rec.MaxAddress = rec.MinAddress + end - 1u;
+						}
+						Array.Copy(buf, 4, data, address - rec.MinAddress, buf[0]);
+						break;
+					}
+					case 1:
+						goto done;
+					case 2:
+						baseAddress = (uint)((buf[4] << 8) | buf[5]) << 4;
+						break;
+					case 4:
+						baseAddress = (uint)((buf[4] << 8) | buf[5]) << 16;
+						break;
+					}
+				}
+			}
+		}
+		catch (IOException)
+		{
+			lastErr = 2;
+			recList.Clear();
+			return;
+		}
+		done:
+		for (int i = 0; i < recList.Count; i++)
+		{
+			byte[] data = (byte[])bufs[i];
+			hex_rec_t rec = (hex_rec_t)recList[i];
+			fixed (byte* ptr = data)
+			{
+				SetRegionData(rec, (uint)data.Length, ptr);
+			}
+		}
+		ImgLoaded = recList.Count > 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	public unsafe bool SetData(uint address, uint length, byte* data, byte checkType)
 	{
-		throw new NotImplementedException("issue 6");
+		if (data == null || length == 0)
+		{
+			return false;
+		}
+		hex_rec_t rec = new hex_rec_t();
+		rec.MinAddress = address;
+		rec.MaxAddress = address + length - 1u;
+		rec.checkType = checkType;
+		SetRegionData(rec, length, data);
+		recList.Add(rec);
+		return true;
+	}
+
+	private unsafe void SetRegionData(hex_rec_t rec, uint length, byte* data)
+	{
+		rec.RegionData = (byte*)Module1.malloc(length + 16u);
+		for (uint i = 0u; i < length + 16u; i++)
+		{
+			rec.RegionData[i] = (i < length) ? data[i] : (byte)0xFF;
+		}
+		TrimRec(rec);
 	}
 
 	public unsafe uint CalculateCrc(sbyte* data, uint length)
 	{
-		throw new NotImplementedException("issue 6");
+		uint crc = 0xFFFFu;
+		for (uint i = 0u; i < length; i++)
+		{
+			crc ^= (uint)(byte)data[i] << 8;
+			for (int bit = 0; bit < 8; bit++)
+			{
+				crc = ((crc & 0x8000u) != 0) ? (((crc << 1) ^ 0x1021u) & 0xFFFFu) : ((crc << 1) & 0xFFFFu);
+			}
+		}
+		return crc;
 	}
 
 	public Firmware(string fn)

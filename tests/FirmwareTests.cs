@@ -1,0 +1,87 @@
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using evvera;
+using Xunit;
+
+public class FirmwareTests
+{
+    // An Intel HEX file: 16-byte data records from first to last (exclusive), then end of file.
+    static string HexFile(uint first, uint last)
+    {
+        var text = new StringBuilder(":020000040000FA\n");
+        for (uint a = first; a < last; a += 16)
+        {
+            var line = new StringBuilder();
+            int sum = 16 + (int)(a >> 8 & 0xFF) + (int)(a & 0xFF);
+            line.AppendFormat(":10{0:X4}00", a & 0xFFFF);
+            for (int i = 0; i < 16; i++)
+            {
+                byte b = (byte)(a + i * 7);
+                sum += b;
+                line.AppendFormat("{0:X2}", b);
+            }
+            text.AppendFormat("{0}{1:X2}\n", line, (byte)-sum);
+        }
+        text.Append(":00000001FF\n");
+        string file = Path.GetTempFileName();
+        File.WriteAllText(file, text.ToString());
+        return file;
+    }
+
+    static Form1 Load(string file)
+    {
+        var form = FormFixture.Start(true);
+        FormFixture.Click(form, "miDeviceEmulator");
+        form._HexFileName = file;
+        form.CurrentFirmware = new Firmware(file);
+        typeof(Form1).GetMethod("CheckFirmware", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+        return form;
+    }
+
+    static string Status(Form1 form)
+    {
+        return FormFixture.Get<Label>(form, "lblProgrammingStatus").Text;
+    }
+
+    [Fact]
+    public unsafe void ProgramVerifyAndEraseTheEmulator()
+    {
+        var form = Load(HexFile(0x1000, 0x4000));
+        Assert.True(form._HexFileValid);
+        hex_rec_t rec = (hex_rec_t)Assert.Single(form.CurrentFirmware.recList);
+        Assert.Equal(0x1000u, rec.MinAddress);
+        Assert.Equal(0x3FFFu, rec.MaxAddress);
+
+        typeof(Form1).GetMethod("ProgramThreadStart", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+        Assert.Equal("Update complete", Status(form));
+        byte* program = form.devEmu.FindNewMemoryBuf(0x1000).Data;
+        Assert.Equal(rec.RegionData[0], program[0x1000]);
+        Assert.Equal(rec.RegionData[0x2FFF], program[0x3FFF]);
+
+        FormFixture.Click(form, "miVerify");
+        Assert.Equal("Verify complete", Status(form));
+        FormFixture.Click(form, "miEraseDevice");
+        FormFixture.Click(form, "miVerify");
+        Assert.Equal("Failure: The firmware file NOT matching the Device", Status(form));
+        form.Close();
+    }
+
+    [Fact]
+    public void DataOutsideTheDeviceIsIncompatible()
+    {
+        var form = Load(HexFile(0x8000, 0x8100));
+        Assert.False(form._HexFileValid);
+        Assert.Equal("Failure: The firmware file used is incompatible with the device", Status(form));
+        form.Close();
+    }
+
+    [Fact]
+    public void AFileWithoutDataIsInvalid()
+    {
+        var form = Load(HexFile(0, 0));
+        Assert.Equal("Failure: The firmware file used is invalid", Status(form));
+        form.Close();
+    }
+}
