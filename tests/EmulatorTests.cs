@@ -4,17 +4,10 @@ using Xunit;
 
 public class EmulatorTests
 {
-    static Form1 Connect()
-    {
-        var form = FormFixture.Start(true);
-        FormFixture.Click(form, "miDeviceEmulator");
-        return form;
-    }
-
     [Fact]
     public void EmulatorConnectsAndDisconnects()
     {
-        var form = Connect();
+        var form = FormFixture.Connect();
         Assert.Equal("Device connected EMU", form.statusLabel.Text);
         Assert.Equal("Emu", FormFixture.Get<ToolStripStatusLabel>(form, "statusCurrentDev").Text);
         Assert.Contains("Emulated Read - 4 Memory Regions", FormFixture.Log(form));
@@ -27,7 +20,7 @@ public class EmulatorTests
     [Fact]
     public void RestartResetsTheEmulator()
     {
-        var form = Connect();
+        var form = FormFixture.Connect();
         FormFixture.Click(form, "btnRestart");
         FormFixture.Click(form, "miDeviceRestart");
         string log = FormFixture.Log(form);
@@ -44,7 +37,7 @@ public class EmulatorTests
     [Fact]
     public unsafe void EraseLeavesTheSettingsAreaErased()
     {
-        var form = Connect();
+        var form = FormFixture.Connect();
         byte* mem = form.devEmu.GetBuf();
         mem[0x7C] = 0x01;
         FormFixture.Click(form, "miEraseDevice");
@@ -59,7 +52,7 @@ public class EmulatorTests
     [Fact]
     public unsafe void FormatWritesEveryPositionErased()
     {
-        var form = Connect();
+        var form = FormFixture.Connect();
         byte* mem = form.devEmu.GetBuf();
         for (int i = 0; i < 256; i++)
             mem[i] = 0x00;
@@ -73,7 +66,7 @@ public class EmulatorTests
     [Fact]
     public void WriteOfAnUnchangedDeviceVerifies()
     {
-        var form = Connect();
+        var form = FormFixture.Connect();
         Assert.True(form._DeviceDiscovery.CurrentDevice.Write());
         form.Close();
     }

@@ -32,8 +32,7 @@ public class FirmwareTests
 
     static Form1 Load(string file)
     {
-        var form = FormFixture.Start(true);
-        FormFixture.Click(form, "miDeviceEmulator");
+        var form = FormFixture.Connect();
         form._HexFileName = file;
         form.CurrentFirmware = new Firmware(file);
         typeof(Form1).GetMethod("CheckFirmware", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);

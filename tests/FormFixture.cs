@@ -21,6 +21,14 @@ public static class FormFixture
         return form;
     }
 
+    // Debug mode, then Tools > Device Emulator: the emulated reader connected.
+    public static Form1 Connect()
+    {
+        Form1 form = Start(true);
+        Click(form, "miDeviceEmulator");
+        return form;
+    }
+
     public static T Get<T>(object obj, string name)
     {
         for (Type t = obj.GetType(); t != null; t = t.BaseType)

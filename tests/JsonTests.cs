@@ -13,8 +13,7 @@ public class JsonTests
     [Fact]
     public unsafe void SettingsRoundTripThroughAJsonFile()
     {
-        var form = FormFixture.Start(true);
-        FormFixture.Click(form, "miDeviceEmulator");
+        var form = FormFixture.Connect();
         form.cbSDRSettingsEMProx.Checked = true;
         FormFixture.Click(form, "btnWrite");
         string file = Path.GetTempFileName();

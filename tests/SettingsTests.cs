@@ -4,17 +4,10 @@ using Xunit;
 
 public class SettingsTests
 {
-    static Form1 Connect()
-    {
-        var form = FormFixture.Start(true);
-        FormFixture.Click(form, "miDeviceEmulator");
-        return form;
-    }
-
     [Fact]
     public unsafe void SdrSettingsWriteRoundTrip()
     {
-        var form = Connect();
+        var form = FormFixture.Connect();
         Assert.Equal("-", form.lblSDRSettingsEMProxDev.Text);
         Assert.Equal("-", form.lblSDRSettingsMifareDesfireDev.Text);
         form.cbSDRSettingsHIDProx.Checked = true;
@@ -40,7 +33,7 @@ public class SettingsTests
     [Fact]
     public unsafe void MaskedKeyShowsStarsAndSetOnceWritten()
     {
-        var form = Connect();
+        var form = FormFixture.Connect();
         Assert.Equal(new string('*', 32), form.tbDESfireKey.Text);
         Assert.Equal("-", form.lblDESfireKeyDev.Text);
         form.tbDESfireKey.Text = "00112233445566778899AABBCCDDEEFF";
@@ -55,7 +48,7 @@ public class SettingsTests
     [Fact]
     public unsafe void HexFieldLandsByteByByte()
     {
-        var form = Connect();
+        var form = FormFixture.Connect();
         form.tbDESfireApplicationID.Text = "123456";
         FormFixture.Click(form, "btnWrite");
         byte* mem = form.devEmu.GetBuf();
@@ -69,7 +62,7 @@ public class SettingsTests
     [Fact]
     public unsafe void MifareBccIsTheXorOfTheFieldsBeforeIt()
     {
-        var form = Connect();
+        var form = FormFixture.Connect();
         FormFixture.Get<NumericUpDown>(form, "numMBlock").Value = 5;
         FormFixture.Get<TextBox>(form, "tbMReadKey").Text = "A0A1A2A3A4A5";
         FormFixture.Click(form, "btnWrite");
@@ -89,8 +82,7 @@ public class BindingTests
     [Fact]
     public void EveryControlOfEveryPanelIsBoundToAPosition()
     {
-        var form = FormFixture.Start(true);
-        FormFixture.Click(form, "miDeviceEmulator");
+        var form = FormFixture.Connect();
         var controls = new System.Collections.Generic.List<object>();
         controls.AddRange(form._BoolCtrls);
         controls.AddRange(form._ValCtrls);
