@@ -1820,33 +1820,76 @@ namespace evvera
             return seTestStatus_t_.Fail;
         }
         #region DESfire KeyNum
-        public virtual seTestStatus_t_ testCheckDesfireKeyNumEmpty()
+        unsafe public virtual seTestStatus_t_ testCheckDesfireKeyNumEmpty()
         {
-            throw new NotImplementedException("issue 7");
+            this.LastPosition = this.devEmu.GetPos(this.InterfaceName, this.FieldName);
+            if (this.LastPosition == null)
+            {
+                this.Trace(seTestDebugLevel_t.Error, string.Format("{0} {1} memory was not found", this.InterfaceName, this.FieldName));
+                return seTestStatus_t_.Fail;
+            }
+            byte x = this.devEmu.GetBuf()[this.LastPosition.Address];
+            if (x != 0xFF)
+            {
+                this.Trace(seTestDebugLevel_t.Error, string.Format("{0} device memory is expected to be empty (0xFF), found 0x{1:X2}", this.ShortName, x));
+                return seTestStatus_t_.Fail;
+            }
+            this.Trace(seTestDebugLevel_t.Debug, string.Format("{0} device memory is empty", this.ShortName));
+            return seTestStatus_t_.Complete;
         }
         public virtual seTestStatus_t_ testCheckDesfireKeyNumChanged()
         {
-            throw new NotImplementedException("issue 7");
+            if (!this.LastPosition.Changed || this.LastPosition.New != this.LastPosition.Default)
+            {
+                this.Trace(seTestDebugLevel_t.Error, string.Format("With 0xFF in the device we expect the default 0x{0:X2} as a change, found 0x{1:X2} (changed {2})", this.LastPosition.Default, this.LastPosition.New, this.LastPosition.Changed));
+                return seTestStatus_t_.Fail;
+            }
+            this.Trace(seTestDebugLevel_t.Debug, "Memory position holds the default as a change");
+            return seTestStatus_t_.Complete;
         }
         public virtual seTestStatus_t_ testCheckDesfireKeyNumChangedAfterSet()
         {
-            throw new NotImplementedException("issue 7");
+            if (!this.LastPosition.Changed || this.LastPosition.New != this.valTest)
+            {
+                this.Trace(seTestDebugLevel_t.Error, string.Format("Memory position is expected to be changed to 0x{0:X2}, found 0x{1:X2} (changed {2})", this.valTest, this.LastPosition.New, this.LastPosition.Changed));
+                return seTestStatus_t_.Fail;
+            }
+            this.Trace(seTestDebugLevel_t.Debug, "Memory position holds the new value");
+            return seTestStatus_t_.Complete;
         }
         public virtual seTestStatus_t_ testCheck_DesfireAID_Empty()
         {
-            throw new NotImplementedException("issue 7");
+            if (this.tbox.Text != "FFFFFF")
+            {
+                this.Trace(seTestDebugLevel_t.Error, string.Format("DESfire AID text field is expected to be \"FFFFFF\" on an empty device, found \"{0}\"", this.tbox.Text));
+                return seTestStatus_t_.Fail;
+            }
+            return testCheck_DesfireAID_Default();
         }
         public virtual seTestStatus_t_ testCheck_DesfireAID_Default()
         {
-            throw new NotImplementedException("issue 7");
+            if (this.ValueLabel.Text != "-")
+            {
+                this.Trace(seTestDebugLevel_t.Error, string.Format("Device memory label is expected to be \"-\", found \"{0}\"", this.ValueLabel.Text));
+                return seTestStatus_t_.Fail;
+            }
+            this.Trace(seTestDebugLevel_t.Debug, "DESfire AID Device memory label is default");
+            return seTestStatus_t_.Complete;
         }
-        public virtual seTestStatus_t_ testCheck_DesfireAID_NotChanged()
+        unsafe public virtual seTestStatus_t_ testCheck_DesfireAID_NotChanged()
         {
-            throw new NotImplementedException("issue 7");
+            byte* b = stackalloc byte[3];
+            b[0] = b[1] = b[2] = 0xFF;
+            return this.checkDevicePosChangedNew("NOT changed", 3, false, b) == seTestStatus_t_.Pass ? seTestStatus_t_.Complete : seTestStatus_t_.Fail;
         }
-        public virtual seTestStatus_t_ testCheck_DesfireAID_DeviceValNew()
+        unsafe public virtual seTestStatus_t_ testCheck_DesfireAID_DeviceValNew()
         {
-            throw new NotImplementedException("issue 7");
+            byte* b = stackalloc byte[3];
+            b[0] = 0x12;
+            b[1] = 0x34;
+            b[2] = 0x56;
+            memPos first = this.devEmu.GetPos(this.InterfaceName, this.FieldName + "0");
+            return this.checkDeviceEmulatorValues("new", (int)first.Address, 3, b) == seTestStatus_t_.Pass ? seTestStatus_t_.Complete : seTestStatus_t_.Fail;
         }
         public virtual seTestStatus_t_ testCheck_DeviceValueDefault()
         {
@@ -1856,9 +1899,13 @@ namespace evvera
         {
             throw new NotImplementedException("issue 7");
         }
-        public virtual seTestStatus_t_ testCheck_DesfireAID_New(bool changed)
+        unsafe public virtual seTestStatus_t_ testCheck_DesfireAID_New(bool changed)
         {
-            throw new NotImplementedException("issue 7");
+            byte* b = stackalloc byte[3];
+            b[0] = 0x12;
+            b[1] = 0x34;
+            b[2] = 0x56;
+            return this.checkDevicePosChangedNew("new", 3, changed, b) == seTestStatus_t_.Pass ? seTestStatus_t_.Complete : seTestStatus_t_.Fail;
         }
         public virtual seTestStatus_t_ testValue_check_chbox(seTestValue v)
         {
