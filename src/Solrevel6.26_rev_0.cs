@@ -514,10 +514,7 @@ public partial class dradatixDeviceMem : dradatixDevice
 			for (int done = 0; done < Length; done += 58)
 			{
 				int size = Math.Min(Length - done, 58);
-				Array.Clear(packet, 0, 65);
-				ptr[1] = 7;
-				*(uint*)(ptr + 2) = Address + (uint)done;
-				ptr[6] = (byte)size;
+				SetPacketHeader(packet, 7, Address + (uint)done, size);
 				if (!this.WriteBufEx(ptr, 65, 0) || !this.ReadBuffEx(ptr, 65, 0) || ptr[1] != 7)
 				{
 					return -1;
@@ -528,6 +525,14 @@ public partial class dradatixDeviceMem : dradatixDevice
 		return Length;
 	}
 
+	private static void SetPacketHeader(byte[] packet, byte Cmd, uint Address, int Size)
+	{
+		Array.Clear(packet, 0, 65);
+		packet[1] = Cmd;
+		BitConverter.GetBytes(Address).CopyTo(packet, 2);
+		packet[6] = (byte)Size;
+	}
+
 	protected unsafe bool WriteMemoryArea(uint Address, int Length, byte* Data)
 	{
 		byte[] packet = new byte[65];
@@ -536,10 +541,7 @@ public partial class dradatixDeviceMem : dradatixDevice
 			for (int done = 0; done < Length; done += 58)
 			{
 				int size = Math.Min(Length - done, 58);
-				Array.Clear(packet, 0, 65);
-				ptr[1] = 5;
-				*(uint*)(ptr + 2) = Address + (uint)done;
-				ptr[6] = (byte)size;
+				SetPacketHeader(packet, 5, Address + (uint)done, size);
 				Marshal.Copy((IntPtr)(Data + done), packet, 65 - size, size);
 				if (!this.WriteBufEx(ptr, 65, 0))
 				{
