@@ -458,25 +458,20 @@ public partial class dradatixDeviceMem : dradatixDevice
 		{
 			return;
 		}
-		if (this.Interfaces.Count == 0)
-		{
-			this.Interfaces.Add(new dradatixSystemMap(this));
-			this.Interfaces.Add(new dradatixMifareMap(this));
-			this.Interfaces.Add(new dradatixOSDPMap(this));
-			this.Interfaces.Add(new dradatixMadMap(this));
-			this.Interfaces.Add(new dradatixWiegandMap(this));
-			this.Interfaces.Add(new dradatixCDMap(this));
-			this.Interfaces.Add(new dradatixTimeMap(this));
-			this.Interfaces.Add(new seDFMap(this));
-			this.Interfaces.Add(new seDFKeyMap(this));
-			this.Interfaces.Add(new seSDRMap(this));
-			this.Interfaces.Add(new seWallReaderMap(this));
-			this.Interfaces.Add(new seOfflineDataMap(this));
-		}
-		else
-		{
-			this.posInit();
-		}
+		// fresh maps: a re-initialized device does not feed the values bound to its old positions
+		this.Interfaces.Clear();
+		this.Interfaces.Add(new dradatixSystemMap(this));
+		this.Interfaces.Add(new dradatixMifareMap(this));
+		this.Interfaces.Add(new dradatixOSDPMap(this));
+		this.Interfaces.Add(new dradatixMadMap(this));
+		this.Interfaces.Add(new dradatixWiegandMap(this));
+		this.Interfaces.Add(new dradatixCDMap(this));
+		this.Interfaces.Add(new dradatixTimeMap(this));
+		this.Interfaces.Add(new seDFMap(this));
+		this.Interfaces.Add(new seDFKeyMap(this));
+		this.Interfaces.Add(new seSDRMap(this));
+		this.Interfaces.Add(new seWallReaderMap(this));
+		this.Interfaces.Add(new seOfflineDataMap(this));
 	}
 
 	public virtual unsafe void ReadMemoryMaps()

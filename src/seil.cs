@@ -287,13 +287,26 @@ namespace evvera
             valList.Add((object)v);
             return true;
         }
+        // can the box show this value
         public bool isValBox(seVal v)
         {
-            throw new NotImplementedException("issue 7");
+            switch (valType)
+            {
+                case seValType_t_.combobox:
+                    return cobox.Items.IndexOf(v.boxString) >= 0;
+                case seValType_t_.numbox:
+                    return v.valInt >= NumberInput.Minimum && v.valInt <= NumberInput.Maximum;
+                default:
+                    return chbox != null;
+            }
         }
         public bool addNums(int first, int last, int step)
         {
-            throw new NotImplementedException("issue 7");
+            for (int i = first; i <= last; i += step)
+            {
+                addNum(i);
+            }
+            return true;
         }
         public unsafe bool addCombo(int idx, string name)
         {

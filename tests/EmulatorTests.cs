@@ -10,10 +10,22 @@ public class EmulatorTests
         var form = FormFixture.Connect();
         Assert.Equal("Device connected EMU", form.statusLabel.Text);
         Assert.Equal("Emu", FormFixture.Get<ToolStripStatusLabel>(form, "statusCurrentDev").Text);
-        Assert.Contains("Emulated Read - 4 Memory Regions", FormFixture.Log(form));
         Assert.Contains("Device count: 1", FormFixture.Log(form));
         FormFixture.Click(form, "miDeviceEmulator");
         Assert.Equal("No devices connected", form.statusLabel.Text);
+        // RemoveDevice re-initializes an emulator: its memory maps are read again
+        Assert.Contains("Emulated Read - 4 Memory Regions", FormFixture.Log(form));
+        form.Close();
+    }
+
+    [Fact]
+    public void ReconnectedEmulatorShowsItsOwnValues()
+    {
+        var form = FormFixture.Connect();
+        FormFixture.Click(form, "miDeviceEmulator");
+        Assert.Equal("", form.lblSDRSettingsEMProxDev.Text);
+        FormFixture.Click(form, "miDeviceEmulator");
+        Assert.Equal("-", form.lblSDRSettingsEMProxDev.Text);
         form.Close();
     }
 

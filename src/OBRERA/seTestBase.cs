@@ -1891,13 +1891,39 @@ namespace evvera
             memPos first = this.devEmu.GetPos(this.InterfaceName, this.FieldName + "0");
             return this.checkDeviceEmulatorValues("new", (int)first.Address, 3, b) == seTestStatus_t_.Pass ? seTestStatus_t_.Complete : seTestStatus_t_.Fail;
         }
-        public virtual seTestStatus_t_ testCheck_DeviceValueDefault()
+        unsafe public virtual seTestStatus_t_ testCheck_DeviceValueDefault()
         {
-            throw new NotImplementedException("issue 7");
+            byte* b = stackalloc byte[(int)this.valCnt];
+            for (int i = 0; i < this.valCnt; i++)
+            {
+                b[i] = 0xFF;
+            }
+            return this.checkDeviceEmulatorValues("default", (int)this.valStart, (int)this.valCnt, b) == seTestStatus_t_.Pass ? seTestStatus_t_.Complete : seTestStatus_t_.Fail;
         }
         public virtual seTestStatus_t_ testSet_chbox_Toggle_All()
         {
-            throw new NotImplementedException("issue 7");
+            seTestStatus_t_ r;
+            this.Trace(seTestDebugLevel_t.Debug, "Setting each value of each box one by one");
+            foreach (seTestValue v in this.testValues)
+            {
+                for (seVal val = v.findFirst(); val != null; val = v.findNext())
+                {
+                    r = this.testValue_set_val(v, val);
+                    if (r == seTestStatus_t_.Complete && this.testWrite)
+                    {
+                        r = this.testActDeviceWrite();
+                    }
+                    if (r == seTestStatus_t_.Complete)
+                    {
+                        r = this.testValueCheckAll();
+                    }
+                    if (r != seTestStatus_t_.Complete)
+                    {
+                        return r;
+                    }
+                }
+            }
+            return seTestStatus_t_.Complete;
         }
         unsafe public virtual seTestStatus_t_ testCheck_DesfireAID_New(bool changed)
         {
@@ -1907,9 +1933,70 @@ namespace evvera
             b[2] = 0x56;
             return this.checkDevicePosChangedNew("new", 3, changed, b) == seTestStatus_t_.Pass ? seTestStatus_t_.Complete : seTestStatus_t_.Fail;
         }
-        public virtual seTestStatus_t_ testValue_check_chbox(seTestValue v)
+        unsafe public virtual seTestStatus_t_ testValue_check_chbox(seTestValue v)
         {
-            throw new NotImplementedException("issue 7");
+            bool boxOk;
+            string boxName, lbl;
+            byte b;
+            if (v == null)
+            {
+                this.Trace(seTestDebugLevel_t.Error, "value is missing");
+                return seTestStatus_t_.Fail;
+            }
+            switch (v.valType)
+            {
+                case seValType_t_.boolean:
+                    boxOk = v.chbox.Checked == v.valTest_bool;
+                    boxName = v.chbox.Text;
+                    break;
+                case seValType_t_.combobox:
+                    boxOk = v.cobox.SelectedIndex == v.valTest_int;
+                    boxName = v.cobox.Name;
+                    break;
+                default:
+                    boxOk = v.NumberInput.Value == v.valTest_int;
+                    boxName = v.NumberInput.Name;
+                    break;
+            }
+            if (!boxOk)
+            {
+                this.Trace(seTestDebugLevel_t.Error, string.Format("Box \"{0}\" does not hold the value set in the test", boxName));
+                return seTestStatus_t_.Fail;
+            }
+            if (this.devEmuState != seTestDeviceEmuState_t_.ON)
+            {
+                lbl = "";
+            }
+            else if (this.writeSetCounter == 0)
+            {
+                lbl = "-";
+            }
+            else if (v.lastSet <= this.writeSetCounter)
+            {
+                if (this.getEmuData(v.valStart, &b) == seTestStatus_t_.Fail)
+                {
+                    return seTestStatus_t_.Fail;
+                }
+                if ((b & v.valMask) != (v.valTest[0] & v.valMask))
+                {
+                    this.Trace(seTestDebugLevel_t.Error, string.Format("Device memory of \"{0}\" is 0x{1:X2}, expected 0x{2:X2} (mask 0x{3:X2})", boxName, b, v.valTest[0], v.valMask));
+                    return seTestStatus_t_.Fail;
+                }
+                v.devLast_bool = v.valTest_bool;
+                v.lblStyle = FontStyle.Regular;
+                lbl = v.lblExpect;
+            }
+            else
+            {
+                // set since the last write: the device still shows the checkbox it was written with
+                lbl = v.devLast_bool ? "On" : "Off";
+            }
+            if (v.ValueLabel.Text != lbl || (lbl != "" && v.ValueLabel.Font.Style != v.lblStyle))
+            {
+                this.Trace(seTestDebugLevel_t.Error, string.Format("Label of \"{0}\" is expected to be \"{1}\" ({2}), found \"{3}\" ({4})", boxName, lbl, v.lblStyle, v.ValueLabel.Text, v.ValueLabel.Font.Style));
+                return seTestStatus_t_.Fail;
+            }
+            return seTestStatus_t_.Complete;
         }
         public virtual seTestStatus_t_ testCheckDesfireKeyNumInputDefault()
         {

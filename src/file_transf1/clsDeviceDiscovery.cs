@@ -155,7 +155,6 @@ namespace evvera
 			device.OnClose += DeviceClose;
 			device.OnDebugMessage -= DeviceDebugMessages;
 			device.OnDebugMessage += DeviceDebugMessages;
-			device.Initialize();
 			Devices.Add(device);
 			if (CurrentDevice == null)
 			{

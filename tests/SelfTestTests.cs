@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+using Xunit;
+
+// Tools > Self Test: the program's own 11 behaviour tests drive the panels against the emulator.
+public class SelfTestTests
+{
+    [Fact]
+    public void SelfTestPasses()
+    {
+        var form = FormFixture.Start(true);
+        FormFixture.Click(form, "miSelfTest");
+        string status = FormFixture.Get<ToolStripStatusLabel>(form, "statusCurrentDev").Text;
+        Assert.Matches(@"^Ran 11 tests, all passed \(\d+ steps executed\)$", status);
+        Assert.EndsWith("Info: " + status, FormFixture.Log(form));
+        form.Close();
+    }
+}
