@@ -1822,40 +1822,24 @@ namespace evvera
         #region DESfire KeyNum
         unsafe public virtual seTestStatus_t_ testCheckDesfireKeyNumEmpty()
         {
+            byte b = 0xFF;
             this.LastPosition = this.devEmu.GetPos(this.InterfaceName, this.FieldName);
             if (this.LastPosition == null)
             {
                 this.Trace(seTestDebugLevel_t.Error, string.Format("{0} {1} memory was not found", this.InterfaceName, this.FieldName));
                 return seTestStatus_t_.Fail;
             }
-            byte x = this.devEmu.GetBuf()[this.LastPosition.Address];
-            if (x != 0xFF)
-            {
-                this.Trace(seTestDebugLevel_t.Error, string.Format("{0} device memory is expected to be empty (0xFF), found 0x{1:X2}", this.ShortName, x));
-                return seTestStatus_t_.Fail;
-            }
-            this.Trace(seTestDebugLevel_t.Debug, string.Format("{0} device memory is empty", this.ShortName));
-            return seTestStatus_t_.Complete;
+            return this.checkDeviceEmulatorValues("empty", (int)this.LastPosition.Address, 1, &b) == seTestStatus_t_.Pass ? seTestStatus_t_.Complete : seTestStatus_t_.Fail;
         }
-        public virtual seTestStatus_t_ testCheckDesfireKeyNumChanged()
+        unsafe public virtual seTestStatus_t_ testCheckDesfireKeyNumChanged()
         {
-            if (!this.LastPosition.Changed || this.LastPosition.New != this.LastPosition.Default)
-            {
-                this.Trace(seTestDebugLevel_t.Error, string.Format("With 0xFF in the device we expect the default 0x{0:X2} as a change, found 0x{1:X2} (changed {2})", this.LastPosition.Default, this.LastPosition.New, this.LastPosition.Changed));
-                return seTestStatus_t_.Fail;
-            }
-            this.Trace(seTestDebugLevel_t.Debug, "Memory position holds the default as a change");
-            return seTestStatus_t_.Complete;
+            byte b = this.LastPosition.Default;
+            return this.checkDevicePosChangedNew("the default as a change", 1, true, &b) == seTestStatus_t_.Pass ? seTestStatus_t_.Complete : seTestStatus_t_.Fail;
         }
-        public virtual seTestStatus_t_ testCheckDesfireKeyNumChangedAfterSet()
+        unsafe public virtual seTestStatus_t_ testCheckDesfireKeyNumChangedAfterSet()
         {
-            if (!this.LastPosition.Changed || this.LastPosition.New != this.valTest)
-            {
-                this.Trace(seTestDebugLevel_t.Error, string.Format("Memory position is expected to be changed to 0x{0:X2}, found 0x{1:X2} (changed {2})", this.valTest, this.LastPosition.New, this.LastPosition.Changed));
-                return seTestStatus_t_.Fail;
-            }
-            this.Trace(seTestDebugLevel_t.Debug, "Memory position holds the new value");
-            return seTestStatus_t_.Complete;
+            byte b = this.valTest;
+            return this.checkDevicePosChangedNew("the new value", 1, true, &b) == seTestStatus_t_.Pass ? seTestStatus_t_.Complete : seTestStatus_t_.Fail;
         }
         public virtual seTestStatus_t_ testCheck_DesfireAID_Empty()
         {
@@ -1868,13 +1852,7 @@ namespace evvera
         }
         public virtual seTestStatus_t_ testCheck_DesfireAID_Default()
         {
-            if (this.ValueLabel.Text != "-")
-            {
-                this.Trace(seTestDebugLevel_t.Error, string.Format("Device memory label is expected to be \"-\", found \"{0}\"", this.ValueLabel.Text));
-                return seTestStatus_t_.Fail;
-            }
-            this.Trace(seTestDebugLevel_t.Debug, "DESfire AID Device memory label is default");
-            return seTestStatus_t_.Complete;
+            return this.testCheck_LabelDefault();
         }
         unsafe public virtual seTestStatus_t_ testCheck_DesfireAID_NotChanged()
         {
