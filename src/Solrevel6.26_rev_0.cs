@@ -458,8 +458,11 @@ public partial class dradatixDeviceMem : dradatixDevice
 		{
 			return;
 		}
-		// fresh maps: a re-initialized device does not feed the values bound to its old positions
-		this.Interfaces.Clear();
+		if (this.Interfaces.Count != 0)
+		{
+			this.posInit();
+			return;
+		}
 		this.Interfaces.Add(new dradatixSystemMap(this));
 		this.Interfaces.Add(new dradatixMifareMap(this));
 		this.Interfaces.Add(new dradatixOSDPMap(this));

@@ -305,6 +305,11 @@ using System.Windows.Forms;
         {
           if (PosList != null)
           {
+              foreach (memPos pos in PosList)
+              {
+                  pos.OnLoaded -= new memPos.memPosEventHandler(PosLoaded);
+                  pos.OnValueChanged -= new memPos.memPosEventHandler(PosValueChanged);
+              }
               PosList.Clear();
           }
         }
@@ -422,6 +427,8 @@ using System.Windows.Forms;
 
         protected virtual void DeviceRemoved(evvera.dradatixDeviceDiscovery DeviceDiscovery)
         {
+            if (DiscoveryDevice())
+                return; // a device is current again: DeviceArrived has bound this value to it
             PosListClear();
             Update();
         }

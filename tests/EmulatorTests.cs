@@ -62,6 +62,20 @@ public class EmulatorTests
     }
 
     [Fact]
+    public void PanelStaysBoundAfterErase()
+    {
+        var form = FormFixture.Connect();
+        form.cbSDRSettingsEMProx.Checked = true;
+        FormFixture.Click(form, "btnWrite");
+        FormFixture.Click(form, "miEraseDevice");
+        Assert.Equal("-", form.lblSDRSettingsEMProxDev.Text);
+        form.cbSDRSettingsHIDProx.Checked = true;
+        FormFixture.Click(form, "btnWrite");
+        Assert.Equal("On", form.lblSDRSettingsHIDProxDev.Text);
+        form.Close();
+    }
+
+    [Fact]
     public unsafe void FormatWritesEveryPositionErased()
     {
         var form = FormFixture.Connect();
