@@ -1,35 +1,74 @@
+using System;
 using System.IO;
-using System.Reflection;
+using System.Windows.Forms;
 using evvera;
 using Xunit;
 
 public class JsonTests
 {
-    static void Call(Form1 form, string method, string file)
+    // Chooses File > Save As / Open as a user does: the item, then a path typed into its dialog and Enter.
+    static void ChooseFile(Form1 form, string item, string file)
     {
-        typeof(Form1).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { file });
+        var timer = new Timer { Interval = 500 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form dialog in Application.OpenForms)
+            {
+                if (dialog == form)
+                    continue;
+                timer.Stop();
+                FileNameBox(dialog).Text = file;
+                ((Button)dialog.AcceptButton).PerformClick();
+                return;
+            }
+        };
+        timer.Start();
+        FormFixture.Click(form, item);
+        timer.Dispose();
+    }
+
+    static ComboBox FileNameBox(Control parent)
+    {
+        foreach (Control c in parent.Controls)
+        {
+            ComboBox box = c as ComboBox;
+            if (box != null && box.DropDownStyle == ComboBoxStyle.DropDown)
+                return box;
+            box = FileNameBox(c);
+            if (box != null)
+                return box;
+        }
+        return null;
     }
 
     [Fact]
-    public unsafe void SettingsRoundTripThroughAJsonFile()
+    public void SettingsRoundTripThroughTheFileMenu()
     {
         var form = FormFixture.Connect();
         form.cbSDRSettingsEMProx.Checked = true;
         FormFixture.Click(form, "btnWrite");
-        string file = Path.GetTempFileName();
-        Call(form, "jsonExport", file);
+        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".json");
+        ChooseFile(form, "miSave", file);
         string json = File.ReadAllText(file);
         Assert.Contains("\"EM Prox\":\"On\"", json);
         Assert.Contains("\"HID Prox\":\"Off\"", json);
 
-        form.cbSDRSettingsEMProx.Checked = false;
-        File.WriteAllText(file, json.Replace("{", "{\"No Such Setting\":\"On\","));
-        Call(form, "jsonImport", file);
-        Assert.True(form.cbSDRSettingsEMProx.Checked);
-        form.devEmu.GetBuf()[0x7C] = 0x00;
+        File.WriteAllText(file, "{\"EM Prox\":\"Off\",\"HID Prox\":\"On\",\"No Such Setting\":\"On\"}");
+        ChooseFile(form, "miOpen", file);
         FormFixture.Click(form, "btnWrite");
-        Assert.Equal(0x01, form.devEmu.GetBuf()[0x7C]);
+        Assert.Equal("Off", form.lblSDRSettingsEMProxDev.Text);
+        Assert.Equal("On", form.lblSDRSettingsHIDProxDev.Text);
         File.Delete(file);
+        form.Close();
+    }
+
+    [Fact]
+    public void SaveAsIsOffOutsideDebugMode()
+    {
+        var form = FormFixture.Start(false);
+        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".json");
+        ChooseFile(form, "miSave", file);
+        Assert.False(File.Exists(file));
         form.Close();
     }
 }

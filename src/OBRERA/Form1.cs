@@ -922,7 +922,7 @@ namespace evvera
         private void miSave_Click(object sender, EventArgs e)
         {
             SaveFileDialog saveFileDialog = new SaveFileDialog();
-            if (miSave.Visible)
+            if (miSave.Available)
             {
                 saveFileDialog.Filter = "json files (*.json)|*.json|All files (*.*)|*.*";
                 saveFileDialog.FilterIndex = 1;
@@ -939,7 +939,7 @@ namespace evvera
         private void miOpen_Click(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
-            if (miOpen.Visible)
+            if (miOpen.Available)
             {
                 openFileDialog.Filter = "json files (*.json)|*.json|All files (*.*)|*.*";
                 openFileDialog.FilterIndex = 1;
