@@ -608,9 +608,23 @@ public partial class dradatixDeviceMem : dradatixDevice
 		return true;
 	}
 
-	public override FirmwareError_t CompareFirmware(Firmware fw)
+	public override unsafe FirmwareError_t CompareFirmware(Firmware fw)
 	{
-		Firmware device = this.ReadDevice();
+		// the device's bytes over each record's own range: each record of the file meets a partner of the same range
+		Firmware device = new Firmware();
+		foreach (hex_rec_t rec in fw.recList)
+		{
+			sbyte* data = (sbyte*)Module1.malloc(rec.RegionDataLen);
+			if (device == null || this.ReadMemoryArea(rec.MinAddress, (int)rec.RegionDataLen, data) < 0)
+			{
+				device = null;
+			}
+			else
+			{
+				device.SetData(rec.MinAddress, rec.RegionDataLen, (byte*)data, rec.checkType);
+			}
+			Module1.free((void*)data);
+		}
 		if (device == null)
 		{
 			this.LastLoadFirmwareError = FirmwareError_t.InvalidDevice;

@@ -44,23 +44,29 @@ public class FirmwareTests
         return FormFixture.Get<Label>(form, "lblProgrammingStatus").Text;
     }
 
+    static void Program(Form1 form)
+    {
+        typeof(Form1).GetMethod("ProgramThreadStart", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+    }
+
     [Fact]
     public unsafe void ProgramVerifyAndEraseTheEmulator()
     {
-        var form = Load(HexFile(0x1000, 0x4000));
+        // part of the program memory, from an address that is not a multiple of 4
+        var form = Load(HexFile(0x1003, 0x1103));
         Assert.True(form._HexFileValid);
-        hex_rec_t rec = (hex_rec_t)Assert.Single(form.CurrentFirmware.recList);
-        Assert.Equal(0x1000u, rec.MinAddress);
-        Assert.Equal(0x3FFFu, rec.MaxAddress);
-
-        typeof(Form1).GetMethod("ProgramThreadStart", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+        Assert.False(FormFixture.WithDialog(() => Program(form), dialog => dialog.Close()));
         Assert.Equal("Update complete", Status(form));
         byte* program = form.devEmu.FindNewMemoryBuf(0x1000).Data;
-        Assert.Equal(rec.RegionData[0], program[0x1000]);
-        Assert.Equal(rec.RegionData[0x2FFF], program[0x3FFF]);
+        Assert.Equal(0xFF, program[0x1002]);
+        Assert.Equal(0x03, program[0x1003]);
+        Assert.Equal(0x5C, program[0x1102]);
 
         FormFixture.Click(form, "miVerify");
         Assert.Equal("Verify complete", Status(form));
+        // the device holds the file now: programming it again asks first
+        Assert.True(FormFixture.WithDialog(() => Program(form), dialog => dialog.Close()));
+        Assert.Equal("Aborted: The firmware file is already in the the device", Status(form));
         FormFixture.Click(form, "miEraseDevice");
         FormFixture.Click(form, "miVerify");
         Assert.Equal("Failure: The firmware file NOT matching the Device", Status(form));

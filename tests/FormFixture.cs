@@ -50,6 +50,29 @@ public static class FormFixture
         Application.DoEvents();
     }
 
+    // Runs a step that may open a modal dialog and answers that dialog once it shows; says whether one showed.
+    public static bool WithDialog(Action step, Action<Form> answer)
+    {
+        bool shown = false;
+        var timer = new Timer { Interval = 500 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form dialog in Application.OpenForms)
+            {
+                if (!dialog.Modal)
+                    continue;
+                timer.Stop();
+                shown = true;
+                answer(dialog);
+                return;
+            }
+        };
+        timer.Start();
+        step();
+        timer.Dispose();
+        return shown;
+    }
+
     public static string Log(Form1 form)
     {
         return Get<RichTextBox>(form, "rtfInfo").Text;

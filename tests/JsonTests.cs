@@ -9,22 +9,11 @@ public class JsonTests
     // Chooses File > Save As / Open as a user does: the item, then a path typed into its dialog and Enter.
     static void ChooseFile(Form1 form, string item, string file)
     {
-        var timer = new Timer { Interval = 500 };
-        timer.Tick += (s, e) =>
+        FormFixture.WithDialog(() => FormFixture.Click(form, item), dialog =>
         {
-            foreach (Form dialog in Application.OpenForms)
-            {
-                if (dialog == form)
-                    continue;
-                timer.Stop();
-                FileNameBox(dialog).Text = file;
-                ((Button)dialog.AcceptButton).PerformClick();
-                return;
-            }
-        };
-        timer.Start();
-        FormFixture.Click(form, item);
-        timer.Dispose();
+            FileNameBox(dialog).Text = file;
+            ((Button)dialog.AcceptButton).PerformClick();
+        });
     }
 
     static ComboBox FileNameBox(Control parent)

@@ -201,7 +201,7 @@ public partial class Firmware
 		rec.MinAddress = alignedMin;
 		uint lengthBase = 1u - alignedMin;
 		uint maxAddress = rec.MaxAddress;
-		uint newMax = maxAddress + (lengthBase + maxAddress & 3);
+		uint newMax = maxAddress + (0u - (lengthBase + maxAddress) & 3);
 		rec.MaxAddress = newMax;
 		uint length = lengthBase + newMax;
 		rec.RegionDataLen = length;
@@ -313,10 +313,11 @@ public partial class Firmware
 
 	private unsafe void SetRegionData(hex_rec_t rec, uint length, byte* data)
 	{
-		rec.RegionData = (byte*)Module1.malloc(length + 16u);
-		for (uint i = 0u; i < length + 16u; i++)
+		uint lead = rec.MinAddress & 3u; // TrimRec starts the region at the aligned address below
+		rec.RegionData = (byte*)Module1.malloc(lead + length + 16u);
+		for (uint i = 0u; i < lead + length + 16u; i++)
 		{
-			rec.RegionData[i] = (i < length) ? data[i] : (byte)0xFF;
+			rec.RegionData[i] = (i >= lead && i < lead + length) ? data[i - lead] : (byte)0xFF;
 		}
 		TrimRec(rec);
 	}
