@@ -797,6 +797,7 @@ public partial class dradatixDeviceMem : dradatixDevice
 			return FirmwareError_t.Empty;
 		}
 		int i = 0;
+		int fitting = 0; // records inside a program memory region
 		while (i < (int)MemoryRegionsDetected)
 		{
 			int num = i * 9;
@@ -808,12 +809,16 @@ public partial class dradatixDeviceMem : dradatixDevice
 					uint num2 = (uint)(*(int*)(ptr + 1));
 					if (hex_rec_t.MinAddress >= num2 && hex_rec_t.MaxAddress <= num2 + (uint)(*(int*)(ptr + 5)) - 1u)
 					{
-						this.LastLoadFirmwareError = FirmwareError_t.None;
-						return FirmwareError_t.None;
+						fitting++;
 					}
 				}
 			}
 			i++;
+		}
+		if (fitting == FirmwareObj.recList.Count)
+		{
+			this.LastLoadFirmwareError = FirmwareError_t.None;
+			return FirmwareError_t.None;
 		}
 		this.LastLoadFirmwareError = FirmwareError_t.OutOfRange;
 		return FirmwareError_t.OutOfRange;

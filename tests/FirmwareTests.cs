@@ -7,11 +7,12 @@ using Xunit;
 
 public class FirmwareTests
 {
-    // An Intel HEX file: 16-byte data records from first to last (exclusive), then end of file.
-    static string HexFile(uint first, uint last)
+    // An Intel HEX file: 16-byte data records from each first to its last (exclusive), then end of file.
+    static string HexFile(params uint[] firstLast)
     {
         var text = new StringBuilder(":020000040000FA\n");
-        for (uint a = first; a < last; a += 16)
+        for (int r = 0; r < firstLast.Length; r += 2)
+        for (uint a = firstLast[r]; a < firstLast[r + 1]; a += 16)
         {
             var line = new StringBuilder();
             int sum = 16 + (int)(a >> 8 & 0xFF) + (int)(a & 0xFF);
@@ -79,6 +80,35 @@ public class FirmwareTests
         var form = Load(HexFile(0x8000, 0x8100));
         Assert.False(form._HexFileValid);
         Assert.Equal("Failure: The firmware file used is incompatible with the device", Status(form));
+        form.Close();
+        // one record in the program memory is not enough: every record must fit
+        form = Load(HexFile(0x1000, 0x1010, 0x8000, 0x8010));
+        Assert.False(form._HexFileValid);
+        Assert.Equal("Failure: The firmware file used is incompatible with the device", Status(form));
+        form.Close();
+    }
+
+    // a reader that stops answering while it is programmed
+    class LostEmu : dradatixDeviceMemEmu
+    {
+        public LostEmu() : base("Emu") { }
+
+        public override bool WriteDevice(Firmware fw)
+        {
+            LastWriteDeviceError = WriteDeviceError_t.WD_DEVICE_LOST;
+            return false;
+        }
+    }
+
+    [Fact]
+    public void AFailedWriteEndsTheUpdate()
+    {
+        var form = Load(HexFile(0x1000, 0x1010));
+        FormFixture.Click(form, "miDeviceEmulator");
+        form.devEmuHold = new LostEmu();
+        FormFixture.Click(form, "miDeviceEmulator");
+        Program(form);
+        Assert.Equal("Failure: Device stopped responding", Status(form));
         form.Close();
     }
 

@@ -769,6 +769,7 @@ namespace evvera
                         SetStateInfo(ProgramState_t.PS_WriteFailure, string.Format("Failure: Code {0}", (int)wr));
                         break;
                 }
+                return;
             }
             SetStateInfo(ProgramState_t.PS_Compare, "Comparing firmware with device");
             firmwareError = currentDevice.CompareFirmware(CurrentFirmware);

@@ -412,7 +412,7 @@ public partial class Firmware
 				compareErr = 5;
 				return false;
 			}
-			for (int num = 0; (uint)num < regionDataLen; num++)
+			for (int num = 0; (uint)num < otherRec.RegionDataLen; num++)
 			{
 				if (((byte*)rec.RegionData)[num] != ((byte*)otherRec.RegionData)[num])
 				{

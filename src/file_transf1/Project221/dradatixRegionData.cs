@@ -43,7 +43,7 @@ public class dradatixRegionData : IDisposable
 
 	public virtual unsafe byte* GetRegion(byte region)
 	{
-		if (RegionData != null && region <= RegionCnt)
+		if (RegionData != null && region < RegionCnt)
 		{
 			return RegionData[region];
 		}
