@@ -260,10 +260,16 @@ namespace evvera
 			if (DeviceId != null)
 			{
 				Module1.delete((void*)DeviceId);
+				DeviceId = null;
 			}
 			if (DeviceInterfaceData != null)
 			{
 				Module1.delete((void*)DeviceInterfaceData);
+				DeviceInterfaceData = null;
+			}
+			if (Devices == null)
+			{
+				return;
 			}
 			List<dradatixDevice> list = new List<dradatixDevice>(Devices);
 			foreach (dradatixDevice current in list)
