@@ -212,7 +212,7 @@ namespace evvera
                 return null;
             }
             //now idx is the first valid index to return.
-            valListLast = idx;
+            valListLast = idx - 1;//findNext steps onto idx
 
             rval = findNext();
             if (rval == null)

@@ -14,4 +14,17 @@ public class SelfTestTests
         Assert.EndsWith("Info: " + status, FormFixture.Log(form));
         form.Close();
     }
+
+    [Fact]
+    public void FindFirstStartsAtTheFirstValueTheBoxCanShow()
+    {
+        var value = new evvera.seTestValue { valType = evvera.seValType_t_.numbox, NumberInput = new NumericUpDown { Maximum = 10 } };
+        value.addNum(20);
+        value.addNum(5);
+        value.addNum(30);
+        Assert.Equal(5, value.findFirst().valInt);
+        Assert.Equal(30, value.findNext().valInt);
+        Assert.Equal(20, value.findNext().valInt);
+        Assert.Null(value.findNext());
+    }
 }
