@@ -42,7 +42,7 @@ public class JsonTests
         Assert.Contains("\"EM Prox\":\"On\"", json);
         Assert.Contains("\"HID Prox\":\"Off\"", json);
 
-        File.WriteAllText(file, "{\"EM Prox\":\"Off\",\"HID Prox\":\"On\",\"No Such Setting\":\"On\"}");
+        File.WriteAllText(file, "{\"EM Prox\":\"Off\",\"Block\":\"five\",\"HID Prox\":\"On\",\"No Such Setting\":\"On\"}");
         ChooseFile(form, "miOpen", file);
         FormFixture.Click(form, "btnWrite");
         Assert.Equal("Off", form.lblSDRSettingsEMProxDev.Text);

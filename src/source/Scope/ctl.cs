@@ -112,7 +112,8 @@ public class ValCtrl : DecimalCtrl
             string sin = strictString(@in);
             decimal val = new decimal();
 
-            val = System.Convert.ToDecimal(@in);
+            if (!decimal.TryParse(sin, out val))
+                return ret;
             SetParent(val);
             ret = true;
         }
@@ -261,6 +262,7 @@ public class RadioCtrl : DecimalCtrl
         decimal Def)
     {
         label = lbl;
+        value = new dradatixValue();
         DefVal = Def;
 
         DevVal = DefVal;
@@ -382,6 +384,7 @@ public class ComboCtrl : DecimalCtrl
         index2val = map;
         ComboSelector.SelectedIndexChanged += new EventHandler(ParentChanged);
         mask = msk;
+        valuemask = msk;
         value = val;
         value.OnValueChanged += _ValueChanged;
         value.OnDeviceRemoved += _ValueClear;
@@ -423,6 +426,7 @@ public class ComboCtrl : DecimalCtrl
         fieldName = fn;
         ComboSelector.SelectedIndexChanged += new EventHandler(ParentChanged);
         mask = msk;
+        valuemask = msk;
         value = val;
         value.OnValueChanged += _ValueChanged;
         value.OnDeviceRemoved += _ValueClear;
