@@ -31,6 +31,17 @@ public class SettingsTests
     }
 
     [Fact]
+    public void UseSystemTimeStaysOnThroughAWrite()
+    {
+        var form = FormFixture.Connect();
+        CheckBox useSystemTime = FormFixture.Get<CheckBox>(form, "cbUseSystemTime");
+        useSystemTime.CheckState = CheckState.Checked; // as a click sets it
+        FormFixture.Click(form, "btnWrite");
+        Assert.True(useSystemTime.Checked);
+        form.Close();
+    }
+
+    [Fact]
     public unsafe void MaskedKeyShowsStarsAndSetOnceWritten()
     {
         var form = FormFixture.Connect();

@@ -469,7 +469,8 @@ namespace evvera
 
         private void pickDate_ValueChanged(object sender, EventArgs e)
         {
-            cbUseSystemTime.CheckState = CheckState.Unchecked;
+            if (((Control)sender).Enabled) // disabled while the system time is used: then the change is the program's own
+                cbUseSystemTime.CheckState = CheckState.Unchecked;
         }
 
         private void CloseHexFile()
