@@ -10,8 +10,8 @@ using System.Resources;
 public class DecimalCtrl : _CtrlRoot
 {
  private CheckBox parent;
- protected dradatixValue value;
- protected List<dradatixValue> values;
+ protected seValue value;
+ protected List<seValue> values;
  protected byte valuesChangedPending;
  protected byte valuesClearPending;
  protected byte valuesSetPending;
@@ -161,7 +161,7 @@ public class DecimalCtrl : _CtrlRoot
  public void Clear()
  {
   if(value != null) value.Clear();
-  if(values != null) foreach(dradatixValue v in values) if(v != value) v.Clear();
+  if(values != null) foreach(seValue v in values) if(v != value) v.Clear();
   ResetDisplay();
  }
 
@@ -192,14 +192,14 @@ public class DecimalCtrl : _CtrlRoot
   byte ret = 1;
   if(values == null) return 1;
   if((from v in values where !v.ctlChanged select v).Any()) return 0;
-  foreach(dradatixValue v in values)
+  foreach(seValue v in values)
     {
     v.ctlChanged = false;
     if(!(v.isReady())) ret = 0;
     }
   return ret;
  }
- public void _ValueChanged(dradatixValue val)
+ public void _ValueChanged(seValue val)
  {
   if(VLocked) return;
   if(values != null)
@@ -214,10 +214,10 @@ public class DecimalCtrl : _CtrlRoot
  {
   if(values == null) return 1;
   if((from v in values where !v.ctlClear select v).Any()) return 0;
-  foreach(dradatixValue v in values) v.ctlClear = false;
+  foreach(seValue v in values) v.ctlClear = false;
   return 1;
  }
- public void _ValueClear(dradatixValue val)
+ public void _ValueClear(seValue val)
  {
   if(values != null)
     {
@@ -233,14 +233,14 @@ public class DecimalCtrl : _CtrlRoot
   byte ret = 1;
   if(values == null) return 1;
   if((from v in values where !v.ctlSet select v).Any()) return 0;
-  foreach(dradatixValue v in values)
+  foreach(seValue v in values)
     {
     v.ctlSet = false;
     if(!(v.isReady())) ret = 0;
     }
   return ret;
  }
- public void _ValueSet(dradatixValue val)
+ public void _ValueSet(seValue val)
  {
   if(values != null)
     {
@@ -252,7 +252,7 @@ public class DecimalCtrl : _CtrlRoot
   if(changed) Change();
  }
 
- public void ValueChanged(dradatixValue val)
+ public void ValueChanged(seValue val)
  {
   UpdateDeviceValue();
   if(!Changed) UpdateParent(DevVal);
@@ -279,7 +279,7 @@ public class DecimalCtrl : _CtrlRoot
  virtual public void UpdateDeviceValue()
  {
   decimal _DevOrg=0;
-  dradatixValue tvalue = value;
+  seValue tvalue = value;
 
   if(!DevOrgDefSet)
     {
@@ -321,7 +321,7 @@ public class DecimalCtrl : _CtrlRoot
 
 
 /* Write a value without changing anything */
- public void SetValueLocked(dradatixValue val, UInt64 v)
+ public void SetValueLocked(seValue val, UInt64 v)
  {
   VLocked = true;
   val.SetValue(v);
@@ -334,12 +334,12 @@ public class DecimalCtrl : _CtrlRoot
   VLocked = false;
  }
 
- virtual public void ValueClear(dradatixValue val)
+ virtual public void ValueClear(seValue val)
  {
   ClearDeviceValue();
  }
 
- virtual public void ValueSet(dradatixValue val)
+ virtual public void ValueSet(seValue val)
  {
     decimal _DevOrg;
    _DevOrg = default(decimal);

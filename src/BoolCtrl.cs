@@ -11,7 +11,7 @@ public class BoolCtrl : BoolCtrlBase
  protected UInt64   DefaultMaskBits;
  protected UInt64   ReservedBits;
 /* Create a checkbox */
- public BoolCtrl(String fn, CheckBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 valmsk, UInt64 def, [MarshalAs(UnmanagedType.U1)] Boolean _ParentRO, UInt64 disableValue)
+ public BoolCtrl(String fn, CheckBox obj, Label lbl, seValue val, UInt64 msk, UInt64 valmsk, UInt64 def, [MarshalAs(UnmanagedType.U1)] Boolean _ParentRO, UInt64 disableValue)
  {
   fieldName = fn;
   CheckControl = obj; label = lbl;
@@ -27,7 +27,7 @@ public class BoolCtrl : BoolCtrlBase
   ResetDisplay();
  }
 /* Create a checkbox - same as above without field name */
- public BoolCtrl(CheckBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 valmsk, UInt64 def, [MarshalAs(UnmanagedType.U1)] Boolean _ParentRO, UInt64 disableValue)
+ public BoolCtrl(CheckBox obj, Label lbl, seValue val, UInt64 msk, UInt64 valmsk, UInt64 def, [MarshalAs(UnmanagedType.U1)] Boolean _ParentRO, UInt64 disableValue)
  {
   CheckControl = obj; label = lbl;
   mask = msk; valuemask = valmsk; value = val;
@@ -41,7 +41,7 @@ public class BoolCtrl : BoolCtrlBase
   DevVal = PreVal = DefVal;
   ResetDisplay();
  }
- public BoolCtrl(String fn, CheckBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 valmsk, UInt64 def, [MarshalAs(UnmanagedType.U1)] Boolean _ParentRO)
+ public BoolCtrl(String fn, CheckBox obj, Label lbl, seValue val, UInt64 msk, UInt64 valmsk, UInt64 def, [MarshalAs(UnmanagedType.U1)] Boolean _ParentRO)
  {
   CheckControl = obj; fieldName = fn; label = lbl;
   mask = msk; value = val; valuemask = valmsk;

@@ -8,8 +8,8 @@ using System.Runtime.InteropServices;
 public class BoolCtrlBase : _CtrlRoot
 {
  private CheckBox     parent;
- protected dradatixValue value;
- protected List<dradatixValue> values;
+ protected seValue value;
+ protected List<seValue> values;
  protected byte valuesChangedPending;
  protected byte valuesClearPending;
  protected byte valuesSetPending;
@@ -152,7 +152,7 @@ public class BoolCtrlBase : _CtrlRoot
  public void Clear()
  {
   if(value != null) value.Clear();
-  if(values != null) foreach(dradatixValue v in values) if(v != value) v.Clear();
+  if(values != null) foreach(seValue v in values) if(v != value) v.Clear();
   ResetDisplay();
  }
 
@@ -183,14 +183,14 @@ public class BoolCtrlBase : _CtrlRoot
   byte ret = 1;
   if(values == null) return 1;
   if((from v in values where !v.ctlChanged select v).Any()) return 0;
-  foreach(dradatixValue v in values)
+  foreach(seValue v in values)
     {
     v.ctlChanged = false;
     if(!(v.isReady())) ret = 0;
     }
   return ret;
  }
- public void _ValueChanged(dradatixValue val)
+ public void _ValueChanged(seValue val)
  {
   if(VLocked) return;
   if(values != null)
@@ -205,10 +205,10 @@ public class BoolCtrlBase : _CtrlRoot
  {
   if(values == null) return 1;
   if((from v in values where !v.ctlClear select v).Any()) return 0;
-  foreach(dradatixValue v in values) v.ctlClear = false;
+  foreach(seValue v in values) v.ctlClear = false;
   return 1;
  }
- public void _ValueClear(dradatixValue val)
+ public void _ValueClear(seValue val)
  {
   if(values != null)
     {
@@ -224,14 +224,14 @@ public class BoolCtrlBase : _CtrlRoot
   byte ret = 1;
   if(values == null) return 1;
   if((from v in values where !v.ctlSet select v).Any()) return 0;
-  foreach(dradatixValue v in values)
+  foreach(seValue v in values)
     {
     v.ctlSet = false;
     if(!(v.isReady())) ret = 0;
     }
   return ret;
  }
- public void _ValueSet(dradatixValue val)
+ public void _ValueSet(seValue val)
  {
   if(values != null)
     {
@@ -243,7 +243,7 @@ public class BoolCtrlBase : _CtrlRoot
   if(changed) Change();
  }
 
- public void ValueChanged(dradatixValue val)
+ public void ValueChanged(seValue val)
  {
   UpdateDeviceValue();
   if(!Changed) UpdateParent(DevVal);
@@ -268,7 +268,7 @@ public class BoolCtrlBase : _CtrlRoot
  virtual public void UpdateDeviceValue()
  {
   Boolean _DevOrg;
-  dradatixValue tvalue = value;
+  seValue tvalue = value;
 
   if(!DevOrgDefSet)
     {
@@ -309,7 +309,7 @@ public class BoolCtrlBase : _CtrlRoot
 
 
 /* Write a value without changing anything */
- public void SetValueLocked(dradatixValue val, UInt64 v)
+ public void SetValueLocked(seValue val, UInt64 v)
  {
   VLocked = true;
   val.SetValue(v);
@@ -322,12 +322,12 @@ public class BoolCtrlBase : _CtrlRoot
   VLocked = false;
  }
 
- virtual public void ValueClear(dradatixValue val)
+ virtual public void ValueClear(seValue val)
  {
   ClearDeviceValue();
  }
 
- virtual public void ValueSet(dradatixValue val)
+ virtual public void ValueSet(seValue val)
  {
   valuesSetPending = 0;
   if(ParentRO)

@@ -23,13 +23,13 @@ public enum WriteDeviceError_t
 	WD_DEVICE_LOST = 2
 }
 
-public partial class dradatixDevice : IDisposable
+public partial class seDevice : IDisposable
 {
 	private int state = 0;
 
 	public string DevicePath;
 	public bool isValid;
-	public dradatixRegionData HexFileRegion;
+	public seRegionData HexFileRegion;
 	public Firmware CurrentFirmware;
 	public FirmwareError_t LastLoadFirmwareError;
 	public WriteDeviceError_t LastWriteDeviceError;
@@ -48,7 +48,7 @@ public partial class dradatixDevice : IDisposable
 	protected unsafe void* ReadHandle;
 	protected unsafe void* ReadOHandle;
 	protected unsafe void* ReadAsyncHandle;
-	protected List<dradatixInterfaceMap> Interfaces;
+	protected List<seInterfaceMap> Interfaces;
 	protected string FirmwareName;
 	protected Stream FirmwareStream;
 	public string Identifier;
@@ -77,7 +77,7 @@ public partial class dradatixDevice : IDisposable
 		}
 	}
 
-	public dradatixDevice(string path, StringEventHandler strEvt)
+	public seDevice(string path, StringEventHandler strEvt)
 		: this(path)
 	{
 		bool flag = false;
@@ -95,19 +95,19 @@ public partial class dradatixDevice : IDisposable
 		}
 	}
 
-	public unsafe dradatixDevice()
+	public unsafe seDevice()
 	{
 		isValid = false;
 		ReadHandle = (ReadOHandle = (WriteHandle = (WriteOHandle = (ReadAsyncHandle = (void*)new IntPtr(-1)))));
 		wcPath = null;
 		HexFileRegion = null;
-		Interfaces = new List<dradatixInterfaceMap>();
+		Interfaces = new List<seInterfaceMap>();
 		FirmwareName = "";
 		FirmwareStream = null;
 		version = (revision = (SignSupported = 0));
 	}
 
-	public unsafe dradatixDevice(string path)
+	public unsafe seDevice(string path)
 		: this()
 	{
 		DevicePath = path.ToLower();
@@ -118,7 +118,7 @@ public partial class dradatixDevice : IDisposable
 		Identifier = path;
 	}
 
-	public unsafe dradatixDevice(_SP_DEVICE_INTERFACE_DETAIL_DATA_W* DeviceInterfaceData)
+	public unsafe seDevice(_SP_DEVICE_INTERFACE_DETAIL_DATA_W* DeviceInterfaceData)
 		: this(new string((char*)((byte*)DeviceInterfaceData + 4)))
 	{
 	}
@@ -126,10 +126,10 @@ public partial class dradatixDevice : IDisposable
 	private unsafe void ReleaseDeviceResources()
 	{
 		Module1.free((void*)wcPath);
-		dradatixRegionData dradatixRegionData = HexFileRegion;
-		if (dradatixRegionData != null)
+		seRegionData seRegionData = HexFileRegion;
+		if (seRegionData != null)
 		{
-			dradatixRegionData.Dispose();
+			seRegionData.Dispose();
 		}
 		void* readHandle = ReadHandle;
 		if (readHandle != (void*)new IntPtr(-1))
@@ -191,9 +191,9 @@ public partial class dradatixDevice : IDisposable
 		return "";
 	}
 
-	public virtual dradatixOldValue GetValue(string InterfaceName, string FieldName)
+	public virtual seOldValue GetValue(string InterfaceName, string FieldName)
 	{
-		foreach (dradatixInterfaceMap current in Interfaces)
+		foreach (seInterfaceMap current in Interfaces)
 		{
 			if (current.Name == InterfaceName)
 			{
@@ -205,7 +205,7 @@ public partial class dradatixDevice : IDisposable
 
 	public virtual memPos GetPos(string InterfaceName, string FieldName)
 	{
-		foreach (dradatixInterfaceMap current in Interfaces)
+		foreach (seInterfaceMap current in Interfaces)
 		{
 			if (current.Name == InterfaceName)
 			{
@@ -277,7 +277,7 @@ public partial class dradatixDevice : IDisposable
 		this.FirmwareStream = FileStream;
 	}
 
-	public virtual dradatixRegionData LoadFirmware(string Filename, Stream FStream)
+	public virtual seRegionData LoadFirmware(string Filename, Stream FStream)
 	{
 		return null;
 	}
@@ -296,7 +296,7 @@ public partial class dradatixDevice : IDisposable
 		return null;
 	}
 
-	public virtual dradatixRegionData GetHexFileData()
+	public virtual seRegionData GetHexFileData()
 	{
 		return HexFileRegion;
 	}
@@ -321,7 +321,7 @@ public partial class dradatixDevice : IDisposable
 		GC.SuppressFinalize(this);
 	}
 }
-public partial class dradatixDeviceMem : dradatixDevice
+public partial class seDeviceMem : seDevice
 {
 	protected unsafe _MEMORY_REGION* MemoryRegions;
 
@@ -333,9 +333,9 @@ public partial class dradatixDeviceMem : dradatixDevice
 
 	protected unsafe sbyte* DeviceMemory;
 
-	protected dradatixRegionData MemoryData;
+	protected seRegionData MemoryData;
 
-	public unsafe dradatixDeviceMem(_SP_DEVICE_INTERFACE_DETAIL_DATA_W* DeviceInterfaceData)
+	public unsafe seDeviceMem(_SP_DEVICE_INTERFACE_DETAIL_DATA_W* DeviceInterfaceData)
 		: base(DeviceInterfaceData)
 	{
 		bool flag = false;
@@ -360,7 +360,7 @@ public partial class dradatixDeviceMem : dradatixDevice
 		}
 	}
 
-	public unsafe dradatixDeviceMem(string path, StringEventHandler strEvt)
+	public unsafe seDeviceMem(string path, StringEventHandler strEvt)
 		: base(path, strEvt)
 	{
 		bool flag = false;
@@ -386,7 +386,7 @@ public partial class dradatixDeviceMem : dradatixDevice
 		}
 	}
 
-	public unsafe dradatixDeviceMem(string path)
+	public unsafe seDeviceMem(string path)
 		: base(path)
 	{
 		bool flag = false;
@@ -412,7 +412,7 @@ public partial class dradatixDeviceMem : dradatixDevice
 		}
 	}
 
-	public unsafe dradatixDeviceMem()
+	public unsafe seDeviceMem()
 	{
 		bool flag = false;
 		try
@@ -443,10 +443,10 @@ public partial class dradatixDeviceMem : dradatixDevice
 			Module1.delete((void*)ptr);
 			MemoryRegions = null;
 		}
-		dradatixRegionData dradatixRegionData = MemoryData;
-		if (dradatixRegionData != null)
+		seRegionData seRegionData = MemoryData;
+		if (seRegionData != null)
 		{
-			dradatixRegionData.Dispose();
+			seRegionData.Dispose();
 			MemoryData = null;
 		}
 	}
@@ -463,13 +463,13 @@ public partial class dradatixDeviceMem : dradatixDevice
 			this.posInit();
 			return;
 		}
-		this.Interfaces.Add(new dradatixSystemMap(this));
-		this.Interfaces.Add(new dradatixMifareMap(this));
-		this.Interfaces.Add(new dradatixOSDPMap(this));
-		this.Interfaces.Add(new dradatixMadMap(this));
-		this.Interfaces.Add(new dradatixWiegandMap(this));
-		this.Interfaces.Add(new dradatixCDMap(this));
-		this.Interfaces.Add(new dradatixTimeMap(this));
+		this.Interfaces.Add(new seSystemMap(this));
+		this.Interfaces.Add(new seMifareMap(this));
+		this.Interfaces.Add(new seOSDPMap(this));
+		this.Interfaces.Add(new seMadMap(this));
+		this.Interfaces.Add(new seWiegandMap(this));
+		this.Interfaces.Add(new seCDMap(this));
+		this.Interfaces.Add(new seTimeMap(this));
 		this.Interfaces.Add(new seDFMap(this));
 		this.Interfaces.Add(new seDFKeyMap(this));
 		this.Interfaces.Add(new seSDRMap(this));
@@ -901,7 +901,7 @@ public partial class dradatixDeviceMem : dradatixDevice
 	[return: MarshalAs(UnmanagedType.U1)]
 	public override bool Format()
 	{
-		foreach (dradatixInterfaceMap current in this.Interfaces)
+		foreach (seInterfaceMap current in this.Interfaces)
 		{
 			current.Format();
 		}
@@ -912,7 +912,7 @@ public partial class dradatixDeviceMem : dradatixDevice
 	public virtual bool posInit()
 	{
 		bool flag = true;
-		foreach (dradatixInterfaceMap current in this.Interfaces)
+		foreach (seInterfaceMap current in this.Interfaces)
 		{
 			bool valid;
 			if (current.posInit())
@@ -1071,7 +1071,7 @@ public class buf_t
 
 	public uint Length;
 }
-public partial class dradatixDeviceMemEmu : dradatixDeviceMem
+public partial class seDeviceMemEmu : seDeviceMem
 {
 	public string emuName;
 
@@ -1095,7 +1095,7 @@ public partial class dradatixDeviceMemEmu : dradatixDeviceMem
 
 	public ArrayList memoryList;
 
-	public unsafe dradatixDeviceMemEmu(string name)
+	public unsafe seDeviceMemEmu(string name)
 	{
 		bool flag = false;
 		try
@@ -1122,7 +1122,7 @@ public partial class dradatixDeviceMemEmu : dradatixDeviceMem
 		}
 	}
 
-	public dradatixDeviceMemEmu()
+	public seDeviceMemEmu()
 	{
 	}
 
@@ -1292,7 +1292,7 @@ public partial class dradatixDeviceMemEmu : dradatixDeviceMem
 		base.Dispose(false);
 	}
 }
-internal class dradatixDeviceMemEmuNew : dradatixDeviceMemEmu
+internal class seDeviceMemEmuNew : seDeviceMemEmu
 {
 	public override unsafe void ReadMemoryMaps()
 	{

@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-    public delegate void dradatixValueEventHandler(dradatixValue val);
+    public delegate void seValueEventHandler(seValue val);
 
-    public class dradatixValue
+    public class seValue
     {
-        protected evvera.dradatixDeviceDiscovery Discovery;
+        protected evvera.seDeviceDiscovery Discovery;
 	    protected List<memPos> PosList;
-	    protected dradatixDevice Device;
+	    protected seDevice Device;
 	    public string InterfaceName;
         public List<string> FieldNames;
         public UInt64 Default;
@@ -19,12 +19,12 @@ using System.Windows.Forms;
         public Boolean ctlClear;
         public Boolean ctlSet;
 
-        public dradatixValue()
+        public seValue()
         {
             updated = 0;
         }
 
-        public dradatixValue(evvera.dradatixDeviceDiscovery NewDiscovery, string NewInterfaceName, string Field1, string Field2, string Field3, string Field4, string Field5, string Field6, string Field7, string Field8, UInt64 NewDefault)
+        public seValue(evvera.seDeviceDiscovery NewDiscovery, string NewInterfaceName, string Field1, string Field2, string Field3, string Field4, string Field5, string Field6, string Field7, string Field8, UInt64 NewDefault)
         {
             updated = 0;
             PosList = new List<memPos>();
@@ -44,7 +44,7 @@ using System.Windows.Forms;
             Default = NewDefault;
         }
 
-        public dradatixValue(evvera.dradatixDeviceDiscovery NewDiscovery, string NewInterfaceName, string Field1, string Field2, string Field3, string Field4, string Field5, string Field6, UInt64 NewDefault)
+        public seValue(evvera.seDeviceDiscovery NewDiscovery, string NewInterfaceName, string Field1, string Field2, string Field3, string Field4, string Field5, string Field6, UInt64 NewDefault)
         {
             PosList = new List<memPos>();
             Discovery = NewDiscovery;
@@ -61,7 +61,7 @@ using System.Windows.Forms;
             Default = NewDefault;
         }
 
-        public dradatixValue(evvera.dradatixDeviceDiscovery NewDiscovery, string NewInterfaceName, string Field1, string Field2, string Field3, UInt64 NewDefault)
+        public seValue(evvera.seDeviceDiscovery NewDiscovery, string NewInterfaceName, string Field1, string Field2, string Field3, UInt64 NewDefault)
         {
             updated = 0;
             PosList = new List<memPos>();
@@ -76,7 +76,7 @@ using System.Windows.Forms;
             Default = NewDefault;
         }
 
-        public dradatixValue(evvera.dradatixDeviceDiscovery NewDiscovery, string NewInterfaceName, string Field1, string Field2, UInt64 NewDefault, UInt64 NewUseDefault)
+        public seValue(evvera.seDeviceDiscovery NewDiscovery, string NewInterfaceName, string Field1, string Field2, UInt64 NewDefault, UInt64 NewUseDefault)
         {
             updated = 0;
             PosList = new List<memPos>();
@@ -92,7 +92,7 @@ using System.Windows.Forms;
             ctlUseDefault = true;
         }
 
-        public dradatixValue(evvera.dradatixDeviceDiscovery NewDiscovery, string NewInterfaceName, string NewFieldName, UInt64 NewDefault)
+        public seValue(evvera.seDeviceDiscovery NewDiscovery, string NewInterfaceName, string NewFieldName, UInt64 NewDefault)
         {
             updated = 0;
             PosList = new List<memPos>();
@@ -215,8 +215,8 @@ using System.Windows.Forms;
         }
 
 
-        public event dradatixValueEventHandler OnDeviceRemoved;
-        protected void raise_OnDeviceRemoved(dradatixValue value0) 
+        public event seValueEventHandler OnDeviceRemoved;
+        protected void raise_OnDeviceRemoved(seValue value0) 
         { 
           if (OnDeviceRemoved != null) 
           { 
@@ -224,8 +224,8 @@ using System.Windows.Forms;
           } 
         }
 
-        public event dradatixValueEventHandler OnDeviceAdded;
-        protected void raise_OnDeviceAdded(dradatixValue value0)
+        public event seValueEventHandler OnDeviceAdded;
+        protected void raise_OnDeviceAdded(seValue value0)
         {
             if (OnDeviceAdded != null)
             {
@@ -233,8 +233,8 @@ using System.Windows.Forms;
             }
         }
 
-        public event dradatixValueEventHandler OnValueChanged; 
-        protected void raise_OnValueChanged(dradatixValue value0) 
+        public event seValueEventHandler OnValueChanged; 
+        protected void raise_OnValueChanged(seValue value0) 
         { 
             if (OnValueChanged != null) 
             { 
@@ -416,7 +416,7 @@ using System.Windows.Forms;
             return v;
         }
 
-        protected virtual void DeviceArrived(evvera.dradatixDeviceDiscovery DeviceDiscovery)
+        protected virtual void DeviceArrived(evvera.seDeviceDiscovery DeviceDiscovery)
         {
             if (PosList != null)
             {
@@ -425,7 +425,7 @@ using System.Windows.Forms;
             UpdatePos();
         }
 
-        protected virtual void DeviceRemoved(evvera.dradatixDeviceDiscovery DeviceDiscovery)
+        protected virtual void DeviceRemoved(evvera.seDeviceDiscovery DeviceDiscovery)
         {
             if (DiscoveryDevice())
                 return; // a device is current again: DeviceArrived has bound this value to it
@@ -453,15 +453,15 @@ using System.Windows.Forms;
             }
         }
     }
-    public class dradatixOldValue {
-        protected dradatixInterfaceMap Interface;
+    public class seOldValue {
+        protected seInterfaceMap Interface;
 	    protected memPos Memory;
 
-        public dradatixOldValue()
+        public seOldValue()
         {
         }
 
-        public dradatixOldValue(dradatixInterfaceMap Intf, memPos pos)
+        public seOldValue(seInterfaceMap Intf, memPos pos)
         {
             Interface = Intf;
             Memory = pos;
@@ -486,13 +486,13 @@ using System.Windows.Forms;
 
     };
 
-    public class dradatixInterfaceMap : IDisposable
+    public class seInterfaceMap : IDisposable
     {
 
-        protected dradatixDeviceMem Device;
+        protected seDeviceMem Device;
         public memBlock MemoryMap;
         public string Name { get { if (MemoryMap != null) return MemoryMap.Name; return null; } set { } }
-        public dradatixInterfaceMap(dradatixDeviceMem device, memBlock map)
+        public seInterfaceMap(seDeviceMem device, memBlock map)
         {
             uint Address;
             uint Offset;
@@ -525,7 +525,7 @@ using System.Windows.Forms;
           }
         }
 
-        public dradatixInterfaceMap()
+        public seInterfaceMap()
         {
         }
 
@@ -613,7 +613,7 @@ using System.Windows.Forms;
             return false; 
         }
 
-	    public dradatixOldValue GetValue(string Name)
+	    public seOldValue GetValue(string Name)
         {
 	      if (MemoryMap==null) 
 		    return null; 
@@ -622,7 +622,7 @@ using System.Windows.Forms;
                 if (mempos != null && mempos.Name == Name)
                 {
                     if (mempos.Value == null)
-                        mempos.Value = new dradatixOldValue(this, mempos);
+                        mempos.Value = new seOldValue(this, mempos);
 
                     return mempos.Value;
                 }
@@ -674,9 +674,9 @@ using System.Windows.Forms;
     }
     };
 
-    class dradatixSystemMap : dradatixInterfaceMap
+    class seSystemMap : seInterfaceMap
     {
-        public dradatixSystemMap(dradatixDeviceMem device)
+        public seSystemMap(seDeviceMem device)
             : base(device, new System_Map())
         {
         }
@@ -691,9 +691,9 @@ using System.Windows.Forms;
         }
     };
 
-    class dradatixMifareMap : dradatixInterfaceMap 
+    class seMifareMap : seInterfaceMap 
     { 
-      public dradatixMifareMap(dradatixDeviceMem device) :
+      public seMifareMap(seDeviceMem device) :
         base(device, new M_Map()) 
         {
             memPos pos;
@@ -741,80 +741,80 @@ using System.Windows.Forms;
         }
     };
 
-    class dradatixOSDPMap : dradatixInterfaceMap { 
-      public dradatixOSDPMap(dradatixDeviceMem device) : 
+    class seOSDPMap : seInterfaceMap { 
+      public seOSDPMap(seDeviceMem device) : 
         base(device, new OSDP_Map()) 
         {
         }
     };
 
-    class dradatixMadMap : dradatixInterfaceMap 
+    class seMadMap : seInterfaceMap 
     { 
-      public dradatixMadMap(dradatixDeviceMem device) : 
+      public seMadMap(seDeviceMem device) : 
         base(device, new MAD_Map()) 
         {
         }
     };
 
-    class dradatixWiegandMap : dradatixInterfaceMap 
+    class seWiegandMap : seInterfaceMap 
     { 
-      public dradatixWiegandMap(dradatixDeviceMem device) : 
+      public seWiegandMap(seDeviceMem device) : 
           base(device, new W_Map())
       {
       }
     };
 
 
-    class dradatixCDMap : dradatixInterfaceMap 
+    class seCDMap : seInterfaceMap 
     { 
-      public dradatixCDMap(dradatixDeviceMem device) : 
+      public seCDMap(seDeviceMem device) : 
         base(device, new CD_Map()) 
         {
         }
     };
     
-    class dradatixTimeMap : dradatixInterfaceMap 
+    class seTimeMap : seInterfaceMap 
     { 
-      public dradatixTimeMap(dradatixDeviceMem device) : 
+      public seTimeMap(seDeviceMem device) : 
           base(device, new Time_Map())
       {
       }
     };
-    class seDFMap : dradatixInterfaceMap 
+    class seDFMap : seInterfaceMap 
     { 
-      public seDFMap(dradatixDeviceMem device) : 
+      public seDFMap(seDeviceMem device) : 
         base(device, new DF_Map()) 
         {
         }
     };
 
-    class seDFKeyMap : dradatixInterfaceMap 
+    class seDFKeyMap : seInterfaceMap 
     { 
-      public seDFKeyMap(dradatixDeviceMem device) : 
+      public seDFKeyMap(seDeviceMem device) : 
         base(device, new DFKey_Map()) 
         {
         }
     };
 
-    class seSDRMap : dradatixInterfaceMap 
+    class seSDRMap : seInterfaceMap 
     { 
-      public seSDRMap(dradatixDeviceMem device) : 
+      public seSDRMap(seDeviceMem device) : 
         base(device, new SDR_Map()) 
         {
         }
     };
 
-    class seWallReaderMap : dradatixInterfaceMap 
+    class seWallReaderMap : seInterfaceMap 
     { 
-      public seWallReaderMap(dradatixDeviceMem device) : 
+      public seWallReaderMap(seDeviceMem device) : 
         base(device, new WallReader_Map()) 
         {
         }
     };
 
-    class seOfflineDataMap : dradatixInterfaceMap 
+    class seOfflineDataMap : seInterfaceMap 
     { 
-      public seOfflineDataMap(dradatixDeviceMem device) : 
+      public seOfflineDataMap(seDeviceMem device) : 
         base(device, new OfflineData_Map()) 
         {
         }

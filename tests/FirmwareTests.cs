@@ -89,7 +89,7 @@ public class FirmwareTests
     }
 
     // a reader that stops answering while it is programmed
-    class LostEmu : dradatixDeviceMemEmu
+    class LostEmu : seDeviceMemEmu
     {
         public LostEmu() : base("Emu") { }
 

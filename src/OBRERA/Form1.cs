@@ -13,7 +13,7 @@ namespace evvera
 {
     public partial class Form1 : Form
     {
-        private delegate void DelegateForm1_dradatixNotify(object sender, StringEventArgs StringEvent);
+        private delegate void DelegateForm1_seNotify(object sender, StringEventArgs StringEvent);
 
         private void DeviceActiveState([MarshalAs(UnmanagedType.U1)] bool btnState)
         {
@@ -21,7 +21,7 @@ namespace evvera
             bool miEraseDeviceState;
             bool mMiSelfTest;
             bool mMiVerify;
-            dradatixDeviceDiscovery _DeviceDiscovery;
+            seDeviceDiscovery _DeviceDiscovery;
             byte progStateHack;
             byte activePanel;
             byte hideDevVal;
@@ -140,7 +140,7 @@ namespace evvera
 
         private void btnWrite_Click(object sender, EventArgs e)
         {
-            dradatixDevice device;
+            seDevice device;
             device = _DeviceDiscovery.CurrentDevice;
             if ((device != null))
             {
@@ -322,7 +322,7 @@ namespace evvera
 
         private void formatToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            dradatixDevice device;
+            seDevice device;
             device = _DeviceDiscovery.CurrentDevice;
             if ((device != null))
             {
@@ -439,7 +439,7 @@ namespace evvera
 
         private void miDeviceRestart_Click(object sender, EventArgs e)
         {
-            dradatixDevice device;
+            seDevice device;
             device = _DeviceDiscovery.CurrentDevice;
             if ((device != null))
             {
@@ -582,7 +582,7 @@ namespace evvera
         {
             Color red;
             Color color;
-            dradatixDeviceDiscovery sbrdd;
+            seDeviceDiscovery sbrdd;
             if (lblProgrammingStatus.InvokeRequired)
             {
                 object[] list;
@@ -610,7 +610,7 @@ namespace evvera
                         }
 
                         sbrdd = _DeviceDiscovery;
-                        dradatixDevice currentDevice = sbrdd.CurrentDevice;
+                        seDevice currentDevice = sbrdd.CurrentDevice;
                         if (currentDevice != null)
                         {
                             sbrdd.KillDevice(currentDevice);
@@ -883,11 +883,11 @@ namespace evvera
                 {
                     devEmu = devEmuHold;
                     devEmuHold = null;
-                    ((dradatixDeviceMem)devEmu).Initialize();
+                    ((seDeviceMem)devEmu).Initialize();
                 }
                 else
                 {
-                    devEmu = new dradatixDeviceMemEmu("Emu");
+                    devEmu = new seDeviceMemEmu("Emu");
                 }
 
                 if (devEmu != null)

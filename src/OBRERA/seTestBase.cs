@@ -72,7 +72,7 @@ namespace evvera
 
         public Form1 uiForm;
         public seTestDeviceEmuState_t_ devEmuState;
-        public dradatixDeviceMemEmu devEmu;
+        public seDeviceMemEmu devEmu;
         public bool isRunning;
 
         public string Name;
@@ -1550,7 +1550,7 @@ namespace evvera
                 this.Trace(seTestDebugLevel_t.Trace, "A new device emulator is created");
                 newDevice = true;
                 this.writeSetCounter = 0;
-                this.devEmu = new dradatixDeviceMemEmu("TEST");
+                this.devEmu = new seDeviceMemEmu("TEST");
             }
             else
             {
@@ -1577,7 +1577,7 @@ namespace evvera
                 this.Trace(seTestDebugLevel_t.Error, "Device not present");
                 return seTestStatus_t_.Fail;
             }
-            dradatixDeviceMemEmu tmpDev = this.devEmu;
+            seDeviceMemEmu tmpDev = this.devEmu;
             if (tmpDev == null)
             {
                 this.Trace(seTestDebugLevel_t.Error, "Device not present");
@@ -1612,7 +1612,7 @@ namespace evvera
                 this.Trace(seTestDebugLevel_t.Debug, "Device not present");
                 return seTestStatus_t_.Complete;
             }
-            dradatixDeviceMemEmu tmpDev = this.devEmu;
+            seDeviceMemEmu tmpDev = this.devEmu;
             if (tmpDev == null)
             {
                 this.Trace(seTestDebugLevel_t.Debug, "Emulator not present");

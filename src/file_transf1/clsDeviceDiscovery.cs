@@ -7,9 +7,9 @@ using System.Runtime.InteropServices;
 
 namespace evvera
 {
-	public delegate void DeviceEventHandler(dradatixDeviceDiscovery DeviceDiscovery);
+	public delegate void DeviceEventHandler(seDeviceDiscovery DeviceDiscovery);
 
-	public class dradatixDeviceDiscovery : Component
+	public class seDeviceDiscovery : Component
 	{
 		public delegate void StringEventHandler(object sender, StringEventArgs str);
 
@@ -29,9 +29,9 @@ namespace evvera
 
 		private DeviceEventHandler deviceRemovedHandler;
 
-		public List<dradatixDevice> Devices;
+		public List<seDevice> Devices;
 
-		public dradatixDevice CurrentDevice;
+		public seDevice CurrentDevice;
 
 		private StringEventHandler debugMessageHandler;
 
@@ -49,7 +49,7 @@ namespace evvera
 			}
 		}
 
-		protected void raise_OnNewDevice(dradatixDeviceDiscovery value0)
+		protected void raise_OnNewDevice(seDeviceDiscovery value0)
 		{
 			DeviceEventHandler deviceEventHandler;
 			deviceEventHandler = newDeviceHandler;
@@ -73,7 +73,7 @@ namespace evvera
 			}
 		}
 
-		protected void raise_OnDeviceArrived(dradatixDeviceDiscovery value0)
+		protected void raise_OnDeviceArrived(seDeviceDiscovery value0)
 		{
 			DeviceEventHandler deviceEventHandler;
 			deviceEventHandler = deviceArrivedHandler;
@@ -97,7 +97,7 @@ namespace evvera
 			}
 		}
 
-		protected void raise_OnDeviceRemoved(dradatixDeviceDiscovery value0)
+		protected void raise_OnDeviceRemoved(seDeviceDiscovery value0)
 		{
 			DeviceEventHandler deviceEventHandler;
 			deviceEventHandler = deviceRemovedHandler;
@@ -107,14 +107,14 @@ namespace evvera
 			}
 		}
 
-		public unsafe dradatixDeviceDiscovery(ushort vendorId, ushort productId)
+		public unsafe seDeviceDiscovery(ushort vendorId, ushort productId)
 		{
 			VendorId = vendorId;
 			ProductId = productId;
 			DeviceId = null;
 			DeviceInterfaceData = null;
 			DevId = string.Format("vid_{0:x4}&pid_{1:x4}", vendorId, productId);
-			Devices = new List<dradatixDevice>();
+			Devices = new List<seDevice>();
 			CurrentDevice = null;
 		}
 
@@ -143,13 +143,13 @@ namespace evvera
 				string path = new string((char*)((byte*)DeviceInterfaceData + 4)).ToLower();
 				if (path.Contains(DevId) && !Devices.Exists(d => d.isDevice(path)))
 				{
-					AddDevice(new dradatixDeviceMem(DeviceInterfaceData));
+					AddDevice(new seDeviceMem(DeviceInterfaceData));
 				}
 			}
 			Module1.SetupDiDestroyDeviceInfoList(deviceInfoSet);
 		}
 
-		public void AddDevice(dradatixDevice device)
+		public void AddDevice(seDevice device)
 		{
 			device.OnClose -= DeviceClose;
 			device.OnClose += DeviceClose;
@@ -189,7 +189,7 @@ namespace evvera
 				{
 					break;
 				}
-				dradatixDevice device = Devices.Find(d => d.isDevice((char*)(header + 7)));
+				seDevice device = Devices.Find(d => d.isDevice((char*)(header + 7)));
 				if (device != null)
 				{
 					RemoveDevice(device);
@@ -204,7 +204,7 @@ namespace evvera
 		{
 		}
 
-		public void RemoveDevice(dradatixDevice device)
+		public void RemoveDevice(seDevice device)
 		{
 			object[] array = new object[0];
 			object[] args;
@@ -226,7 +226,7 @@ namespace evvera
 			}
 		}
 
-		public void KillDevice(dradatixDevice device)
+		public void KillDevice(seDevice device)
 		{
 			RemoveDevice(device);
 		}
@@ -271,8 +271,8 @@ namespace evvera
 			{
 				return;
 			}
-			List<dradatixDevice> list = new List<dradatixDevice>(Devices);
-			foreach (dradatixDevice current in list)
+			List<seDevice> list = new List<seDevice>(Devices);
+			foreach (seDevice current in list)
 			{
 				Devices.Remove(current);
 			}
@@ -298,7 +298,7 @@ namespace evvera
 
 		private void DeviceClose(object sender)
 		{
-			RemoveDevice((dradatixDevice)sender);
+			RemoveDevice((seDevice)sender);
 		}
 
 		[HandleProcessCorruptedStateExceptions]

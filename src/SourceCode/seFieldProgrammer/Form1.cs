@@ -27,10 +27,10 @@ namespace evvera
         byte dipDeviceValue;
 
         // device connection event handlers
-        public dradatixDeviceDiscovery _DeviceDiscovery; // device discovery
+        public seDeviceDiscovery _DeviceDiscovery; // device discovery
 
-        public dradatixDeviceMemEmu devEmu;              // device memory emulator - current settings
-        public dradatixDeviceMemEmu devEmuHold;          // device memory emulator - hold during cancel
+        public seDeviceMemEmu devEmu;              // device memory emulator - current settings
+        public seDeviceMemEmu devEmuHold;          // device memory emulator - hold during cancel
 
         public string _HexFileName;                 // name of the hex file (with path, local OS)
         public Firmware CurrentFirmware;            // hex file data
@@ -44,7 +44,7 @@ namespace evvera
         public List<DateCtrl> _DateCtrls;
         public List<sePanelData> PanelData;
 
-        public dradatixRegionData HexData;               // data from the hex file
+        public seRegionData HexData;               // data from the hex file
 
         public bool buttonState;
         public bool internalMode; // internal mode
@@ -331,9 +331,9 @@ namespace evvera
 
                 // device discovery
 
-                _DeviceDiscovery = new dradatixDeviceDiscovery(1240, 60);
+                _DeviceDiscovery = new seDeviceDiscovery(1240, 60);
                 DebugMessage("Discovery class created");
-                _DeviceDiscovery.OnDebugMessage += new dradatixDeviceDiscovery.StringEventHandler(Form1_dradatixNotify);
+                _DeviceDiscovery.OnDebugMessage += new seDeviceDiscovery.StringEventHandler(Form1_seNotify);
                 _DeviceDiscovery.OnDeviceArrived += new DeviceEventHandler(Form1_OnDeviceArrived);
                 _DeviceDiscovery.OnDeviceRemoved += new DeviceEventHandler(Form1_OnDeviceRemoved);
                 _DeviceDiscovery.OnNewDevice += new DeviceEventHandler(Form1_OnDeviceChanged);

@@ -33,7 +33,7 @@ public class DateCtrl : ValueCtrl
     /// <param name="obj">DateTimePicker object, linked to!</param>
     /// <param name="lbl">The device value label object.</param>
     /// <param name="val">The value object being controlled.</param>
-    public DateCtrl(string fn, DateTimePicker obj, Label lbl, dradatixValue val, DateCtrlType _dct)
+    public DateCtrl(string fn, DateTimePicker obj, Label lbl, seValue val, DateCtrlType _dct)
     {
         PickerControl = obj;
         label = lbl;

@@ -36,12 +36,12 @@ public class HexCtrl : ValueControlBase
     /// <param name="val">The value object being controlled.</param>
     /// <param name="msk">The bit mask of valid bits in the field.</param>
     /// <param name="def">The default value. Only used to ascertain string length.</param>
-    public HexCtrl(TextBox obj, Label lbl, dradatixValue val, ulong msk, ulong def, ulong disableValue)
+    public HexCtrl(TextBox obj, Label lbl, seValue val, ulong msk, ulong def, ulong disableValue)
     {
         DisplayBox = obj;
         label = lbl;
         useValueMask = 0;
-        values = new List<dradatixValue>();
+        values = new List<seValue>();
         mask = msk;
         DisplayBox.TextChanged += new EventHandler(hexParentChanged);
         value = val;//temporarily
@@ -69,13 +69,13 @@ public class HexCtrl : ValueControlBase
     /// <param name="val">The value object being controlled.</param>
     /// <param name="msk">The bit mask of valid bits in the field.</param>
     /// <param name="def">The default value.</param>
-    public HexCtrl(string fn, TextBox obj, Label lbl, dradatixValue val, ulong msk, ulong def)
+    public HexCtrl(string fn, TextBox obj, Label lbl, seValue val, ulong msk, ulong def)
     {
         DisplayBox = obj;
         label = lbl;
         fieldName = fn;
         useValueMask = 0;
-        values = new List<dradatixValue>();
+        values = new List<seValue>();
         mask = msk;
         DisplayBox.TextChanged += new EventHandler(hexParentChanged);
         value = val;//temporarily
@@ -100,13 +100,13 @@ public class HexCtrl : ValueControlBase
     /// <param name="lbl">The device value label object.</param>
     /// <param name="val">The value object being controlled.</param>
     /// <param name="def">The default value.</param>
-    public HexCtrl(string fn, TextBox obj, Label lbl, dradatixValue val, String def)
+    public HexCtrl(string fn, TextBox obj, Label lbl, seValue val, String def)
     {
         DisplayBox = obj;
         label = lbl;
         fieldName = fn;
         useValueMask = 1;
-        values = new List<dradatixValue>();
+        values = new List<seValue>();
         DisplayBox.TextChanged += new EventHandler(hexParentChanged);
         mask = 0xFF;
         val.OnValueChanged += _ValueChanged;
@@ -126,7 +126,7 @@ public class HexCtrl : ValueControlBase
     /// <param name="obj">TextBox object, linked to!</param>
     /// <param name="lbl">The device value label object.</param>
     /// <param name="val">The value object being controlled.</param>
-    public HexCtrl(string fn, TextBox obj, Label lbl, dradatixValue val)
+    public HexCtrl(string fn, TextBox obj, Label lbl, seValue val)
     {
         DisplayBox = obj;
         label = lbl;
@@ -143,7 +143,7 @@ public class HexCtrl : ValueControlBase
         val.OnDeviceRemoved += _ValueClear;
         val.OnDeviceAdded += _ValueSet;
 
-        List<dradatixValue> l = new List<dradatixValue>();
+        List<seValue> l = new List<seValue>();
         values = l;
         l.Add(val);
         this.ResetDisplay();
@@ -152,7 +152,7 @@ public class HexCtrl : ValueControlBase
     public HexCtrl()
     {
         useValueMask = 1;
-        values = new List<dradatixValue>();
+        values = new List<seValue>();
     }
 
     public override bool setValueAsString(string inData)
@@ -176,7 +176,7 @@ public class HexCtrl : ValueControlBase
         if (values.Count > 0)
         {
             String s = "";
-            foreach (dradatixValue v in values)
+            foreach (seValue v in values)
             {
                 if (!v.isReady())
                 {
@@ -189,7 +189,7 @@ public class HexCtrl : ValueControlBase
                 b = v.isChanged();
                 this.DevValChanged |= b;
             }
-            foreach (dradatixValue v in values)
+            foreach (seValue v in values)
             {
                 if (DevValMasked)
                 {
@@ -265,7 +265,7 @@ public class HexCtrl : ValueControlBase
             return ("0");
         }
         int len = 0;
-        foreach (dradatixValue v in values)
+        foreach (seValue v in values)
         {
             len += 2;
         }

@@ -13,8 +13,8 @@ public class ValueCtrl : _CtrlRoot
     /// <summary>
     /// Value holder.
     /// </summary>
-    protected dradatixValue value;
-    protected List<dradatixValue> values;
+    protected seValue value;
+    protected List<seValue> values;
     //set to true if waiting on new values
     protected byte valuesChangedPending;
     protected byte valuesClearPending;
@@ -269,7 +269,7 @@ public class ValueCtrl : _CtrlRoot
         }
         if (values != null)
         {
-            foreach (dradatixValue v in values)
+            foreach (seValue v in values)
             {
                 if (v != value)
                 {
@@ -341,14 +341,14 @@ public class ValueCtrl : _CtrlRoot
         {
             return rval;
         }
-        foreach (dradatixValue vl in values)
+        foreach (seValue vl in values)
         {
             if (!vl.ctlChanged)
             {
                 return 0;
             }
         }
-        foreach (dradatixValue vl in values)
+        foreach (seValue vl in values)
         {
             vl.ctlChanged = false;
             if (!vl.isReady())
@@ -358,7 +358,7 @@ public class ValueCtrl : _CtrlRoot
         }
         return (rval);
     }
-    public void _ValueChanged(dradatixValue val)
+    public void _ValueChanged(seValue val)
     {
         if (!VLocked) {//not locked
             if (values != null)
@@ -384,20 +384,20 @@ public class ValueCtrl : _CtrlRoot
         {
             return 1;
         }
-        foreach (dradatixValue vl in values)
+        foreach (seValue vl in values)
         {
             if (!vl.ctlClear)
             {
                 return 0;
             }
         }
-        foreach (dradatixValue vl in values)
+        foreach (seValue vl in values)
         {
             vl.ctlClear = false;
         }
         return (1);
     }
-    public void _ValueClear(dradatixValue val)
+    public void _ValueClear(seValue val)
     {
         if (values != null)
         {//all values at once
@@ -426,14 +426,14 @@ public class ValueCtrl : _CtrlRoot
             return 1;
         }
 
-        foreach (dradatixValue vl in values)
+        foreach (seValue vl in values)
         {
             if (!vl.ctlSet)
             {
                 return 0;
             }
         }
-        foreach (dradatixValue vl in values)
+        foreach (seValue vl in values)
         {
             vl.ctlSet = false;
             if (!vl.isReady())
@@ -443,7 +443,7 @@ public class ValueCtrl : _CtrlRoot
         }
         return (rval);
     }
-    public void _ValueSet(dradatixValue val)
+    public void _ValueSet(seValue val)
     {
         if (values != null)
         {//all values at once
@@ -467,7 +467,7 @@ public class ValueCtrl : _CtrlRoot
     /// 
     /// Updates the device's current representative value and display.
     /// </summary>
-    public void ValueChanged(dradatixValue val)
+    public void ValueChanged(seValue val)
     {
         UpdateDeviceValue();
         if (!Changed)
@@ -510,7 +510,7 @@ public class ValueCtrl : _CtrlRoot
     {
         DateTime v;
         v = default(DateTime);
-        dradatixValue v0 = value;
+        seValue v0 = value;
 
         if (!DevOrgDefSet)
         {
@@ -570,7 +570,7 @@ public class ValueCtrl : _CtrlRoot
     /// <summary>
     /// Wrapper function for value.SetValue that locks updates from creeping in.
     /// </summary>
-    public void SetValueLocked(dradatixValue val,ulong v)
+    public void SetValueLocked(seValue val,ulong v)
     {
         VLocked = true;
         val.SetValue(v);
@@ -586,11 +586,11 @@ public class ValueCtrl : _CtrlRoot
         VLocked = false;
     }
 
-    public virtual void ValueClear(dradatixValue val)
+    public virtual void ValueClear(seValue val)
     {
         ClearDeviceValue();
     }
-    public virtual void ValueSet(dradatixValue val)
+    public virtual void ValueSet(seValue val)
     {
         DateTime nv;
         valuesSetPending = 0;

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-public class dradatixRegionData : IDisposable
+public class seRegionData : IDisposable
 {
 	public byte RegionCnt;
 
@@ -15,7 +15,7 @@ public class dradatixRegionData : IDisposable
 
 	public unsafe _MEMORY_REGION* Attr;
 
-	public unsafe dradatixRegionData()
+	public unsafe seRegionData()
 	{
 		RegionData = null;
 		Attr = null;

@@ -27,9 +27,9 @@ public partial class memPos
 
 	public byte Options;
 
-	public dradatixOldValue Value;
+	public seOldValue Value;
 
-	public dradatixDeviceMem Device;
+	public seDeviceMem Device;
 
 	public byte Current;
 
@@ -144,7 +144,7 @@ public partial class memPos
 		{
 			Changed = true;
 			New = NewValue;
-			dradatixDeviceMem device = Device;
+			seDeviceMem device = Device;
 			if (device != null)
 			{
 				device.SetMem(Address, NewValue);

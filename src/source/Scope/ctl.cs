@@ -11,7 +11,7 @@ public class ValCtrl : DecimalCtrl
     protected NumericUpDown Spinner;
 
     public ValCtrl(string inName, NumericUpDown obj,
-        Label lbl, dradatixValue val, ulong msk, ulong valmsk,
+        Label lbl, seValue val, ulong msk, ulong valmsk,
         ulong def, ulong disableValue)
     {
         Spinner = obj;
@@ -34,7 +34,7 @@ public class ValCtrl : DecimalCtrl
         ResetDisplay();
     }
     public ValCtrl(string fn, NumericUpDown obj,
-        Label lbl, dradatixValue val, ulong msk,
+        Label lbl, seValue val, ulong msk,
         ulong def, ulong disableValue)
     {
         Spinner = obj;
@@ -58,7 +58,7 @@ public class ValCtrl : DecimalCtrl
     }
 
     public ValCtrl(string fn, NumericUpDown obj, Label lbl,
-        dradatixValue val,
+        seValue val,
         ulong msk,
         ulong def)
     {
@@ -80,7 +80,7 @@ public class ValCtrl : DecimalCtrl
         ResetDisplay();
     }
 
-    public ValCtrl(NumericUpDown obj, Label lbl, dradatixValue val)
+    public ValCtrl(NumericUpDown obj, Label lbl, seValue val)
     {
         Spinner = obj;
         label = lbl;
@@ -186,7 +186,7 @@ public class RadioCtrl : DecimalCtrl
         string inName3,
 
         Label lbl,
-        dradatixValue val)
+        seValue val)
     {
         fieldName = fn;
         value = val;
@@ -225,7 +225,7 @@ public class RadioCtrl : DecimalCtrl
         string inName2,
 
         Label lbl,
-        dradatixValue val)
+        seValue val)
     {
         fieldName = fn;
         value = val;
@@ -262,7 +262,7 @@ public class RadioCtrl : DecimalCtrl
         decimal Def)
     {
         label = lbl;
-        value = new dradatixValue();
+        value = new seValue();
         DefVal = Def;
 
         DevVal = DefVal;
@@ -375,7 +375,7 @@ public class ComboCtrl : DecimalCtrl
     protected List<decimal> index2val;
 
     public ComboCtrl(string fn, ComboBox obj,
-        Label lbl, dradatixValue val, List<decimal> map, ulong msk,
+        Label lbl, seValue val, List<decimal> map, ulong msk,
         ulong def)
     {
         ComboSelector = obj;
@@ -398,7 +398,7 @@ public class ComboCtrl : DecimalCtrl
     }
 
     public ComboCtrl(string fn, ComboBox obj,
-        Label lbl, dradatixValue val, ulong msk, ulong valmsk, ulong def)
+        Label lbl, seValue val, ulong msk, ulong valmsk, ulong def)
     {
         ComboSelector = obj;
         label = lbl;
@@ -418,7 +418,7 @@ public class ComboCtrl : DecimalCtrl
         ResetDisplay();
     }
 
-    public ComboCtrl(string fn, ComboBox obj, Label lbl, dradatixValue val,
+    public ComboCtrl(string fn, ComboBox obj, Label lbl, seValue val,
         ulong msk, ulong def)
     {
         ComboSelector = obj;
@@ -439,7 +439,7 @@ public class ComboCtrl : DecimalCtrl
         ResetDisplay();
     }
 
-    public ComboCtrl(ComboBox obj, Label lbl, dradatixValue val)
+    public ComboCtrl(ComboBox obj, Label lbl, seValue val)
     {
         ComboSelector = obj;
         label = lbl;
@@ -581,8 +581,8 @@ public class ComboCtrl : DecimalCtrl
 public class ValueControlBase : _CtrlRoot
 {
     private CheckBox parent;
-    protected dradatixValue value;
-    protected List<dradatixValue> values;
+    protected seValue value;
+    protected List<seValue> values;
     protected byte valuesChangedPending;
     protected byte valuesClearPending;
     protected byte valuesSetPending;
@@ -635,11 +635,11 @@ public class ValueControlBase : _CtrlRoot
         valuemask = 0xFF;
     }
 
-    public void InsertValue( dradatixValue val)
+    public void InsertValue( seValue val)
     {
         if (values == null)
         {
-            values = new List<dradatixValue > ();
+            values = new List<seValue > ();
             if (value != null)
             {
                 values.Add(value);
@@ -774,7 +774,7 @@ public class ValueControlBase : _CtrlRoot
         }
         if (values != null)
         {
-            foreach (dradatixValue aValue in values)
+            foreach (seValue aValue in values)
             {
                 if (aValue != value)
                 {
@@ -834,7 +834,7 @@ public class ValueControlBase : _CtrlRoot
         byte ready = 1;
         if (values == null)
             return (ready);
-        foreach (dradatixValue aValue in values)
+        foreach (seValue aValue in values)
         {
             if (!aValue.ctlChanged)
             {
@@ -842,7 +842,7 @@ public class ValueControlBase : _CtrlRoot
             }
         }
 
-        foreach (dradatixValue aValue in values)
+        foreach (seValue aValue in values)
         {
             aValue.ctlChanged = false;
             if (aValue.isReady() != true)
@@ -855,7 +855,7 @@ public class ValueControlBase : _CtrlRoot
     }
 
     // (Val) is the object that caused the change.
-    public void _ValueChanged(dradatixValue val)
+    public void _ValueChanged(seValue val)
     {
         if (VLocked != true)
         {
@@ -874,14 +874,14 @@ public class ValueControlBase : _CtrlRoot
         byte ready = 1;
         if (values == null)
             return (ready);
-        foreach (dradatixValue aValue in values)
+        foreach (seValue aValue in values)
         {
             if (!aValue.ctlClear)
             {
                 return 0;
             }
         }
-        foreach (dradatixValue aValue in values)
+        foreach (seValue aValue in values)
         {
             aValue.ctlClear = false;
         }
@@ -890,7 +890,7 @@ public class ValueControlBase : _CtrlRoot
 
     //////////////
     // This notifier is called when a value is detached
-    public void _ValueClear(dradatixValue val)
+    public void _ValueClear(seValue val)
     {
         if (values != null)
         {
@@ -908,14 +908,14 @@ public class ValueControlBase : _CtrlRoot
         byte ready = 1;
         if (values == null)
             return (ready);
-        foreach (dradatixValue aValue in values)
+        foreach (seValue aValue in values)
         {
             if (!aValue.ctlSet)
             {
                 return 0;
             }
         }
-        foreach (dradatixValue aValue in values)
+        foreach (seValue aValue in values)
         {
             aValue.ctlSet = false;
 
@@ -927,7 +927,7 @@ public class ValueControlBase : _CtrlRoot
 
     //////////////
     // This notifier is called when a value is attached to our control.
-    public void _ValueSet(dradatixValue val)
+    public void _ValueSet(seValue val)
     {
         if (values != null)
         {
@@ -941,7 +941,7 @@ public class ValueControlBase : _CtrlRoot
             Change();
     }
 
-    public void ValueChanged(dradatixValue val)
+    public void ValueChanged(seValue val)
     {
         UpdateDeviceValue();
         if (Changed != true)
@@ -973,7 +973,7 @@ public class ValueControlBase : _CtrlRoot
     public virtual void UpdateDeviceValue()
     {
         string tmpDevVal;
-        dradatixValue tmpValue;
+        seValue tmpValue;
         bool tmpDevValChanged;
         
         tmpValue = value;
@@ -1014,7 +1014,7 @@ public class ValueControlBase : _CtrlRoot
 
     }
 
-    public void SetValueLocked(dradatixValue val, ulong v)
+    public void SetValueLocked(seValue val, ulong v)
     {
         VLocked = true;
         val.SetValue(v);
@@ -1028,12 +1028,12 @@ public class ValueControlBase : _CtrlRoot
         VLocked = false;
     }
     
-    public virtual void ValueClear(dradatixValue val)
+    public virtual void ValueClear(seValue val)
     {
         ClearDeviceValue();
     }
 
-    public virtual void ValueSet(dradatixValue val)
+    public virtual void ValueSet(seValue val)
     {
         // We need to do immediately because we will change the
         // value right after this.

@@ -16,10 +16,10 @@ using System.Web.Script.Serialization;
 namespace evvera {
     public partial class Form1 : Form {
 
-        private void Form1_dradatixNotify(object sender, StringEventArgs StringEvent) {
+        private void Form1_seNotify(object sender, StringEventArgs StringEvent) {
             if (this.rtfInfo.InvokeRequired)
             {
-                DelegateForm1_dradatixNotify d = new DelegateForm1_dradatixNotify(Form1_dradatixNotify);
+                DelegateForm1_seNotify d = new DelegateForm1_seNotify(Form1_seNotify);
                 this.Invoke(d, new object[] { sender, StringEvent });
             }
             else
@@ -33,7 +33,7 @@ namespace evvera {
 
         }
 
-        public string dradatixCharToStr(byte c) {
+        public string seCharToStr(byte c) {
             if (Module1.iscntrl((char)c) != 0)
                 return string.Format("0x{0:X2}", c);
             return string.Format("'{0}'", (char)c);
@@ -69,21 +69,21 @@ namespace evvera {
             }
         }
 
-        private BoolCtrl NewBoolCtrlRO(string fn, CheckBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 valmsk, UInt64 def)
+        private BoolCtrl NewBoolCtrlRO(string fn, CheckBox obj, Label lbl, seValue val, UInt64 msk, UInt64 valmsk, UInt64 def)
         {
             BoolCtrl ctrl = new BoolCtrl(fn, obj, lbl, val, msk, valmsk, def, true);
             if (ctrl != null) _BoolCtrls.Add(ctrl);
             return ctrl;
         }
 
-        private BoolCtrl NewBoolCtrl(string name, CheckBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 valmsk, UInt64 def, UInt64 disableValue)
+        private BoolCtrl NewBoolCtrl(string name, CheckBox obj, Label lbl, seValue val, UInt64 msk, UInt64 valmsk, UInt64 def, UInt64 disableValue)
         {
             BoolCtrl ctrl = new BoolCtrl(name, obj, lbl, val, msk, valmsk, def, false, disableValue);
             if (ctrl != null) _BoolCtrls.Add(ctrl);
             return ctrl;
         }
 
-        private BoolCtrl NewBoolCtrl(CheckBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 valmsk, UInt64 def, UInt64 disableValue)
+        private BoolCtrl NewBoolCtrl(CheckBox obj, Label lbl, seValue val, UInt64 msk, UInt64 valmsk, UInt64 def, UInt64 disableValue)
         {
             BoolCtrl ctrl = new BoolCtrl(obj, lbl, val, msk, valmsk, def, false, disableValue);
             if (ctrl != null) _BoolCtrls.Add(ctrl);
@@ -91,42 +91,42 @@ namespace evvera {
         }
 
 
-        private BoolCtrl NewBoolCtrl(string fn, CheckBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 valmsk, UInt64 def) {
+        private BoolCtrl NewBoolCtrl(string fn, CheckBox obj, Label lbl, seValue val, UInt64 msk, UInt64 valmsk, UInt64 def) {
             BoolCtrl ctrl = new BoolCtrl(fn, obj, lbl, val, msk, valmsk, def, false);
             if (ctrl != null) _BoolCtrls.Add(ctrl);
             return ctrl;
         }
 
-        private ValCtrl NewValCtrl(string fn, NumericUpDown obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 valmsk, UInt64 def, UInt64 disableValue) {
+        private ValCtrl NewValCtrl(string fn, NumericUpDown obj, Label lbl, seValue val, UInt64 msk, UInt64 valmsk, UInt64 def, UInt64 disableValue) {
             ValCtrl ctrl = new ValCtrl(fn, obj, lbl, val, msk, valmsk, def, disableValue);
             if (ctrl != null) _ValCtrls.Add(ctrl);
             return ctrl;
         }
 
-        private ValCtrl NewValCtrl(string fn, NumericUpDown obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 def, UInt64 disableValue)
+        private ValCtrl NewValCtrl(string fn, NumericUpDown obj, Label lbl, seValue val, UInt64 msk, UInt64 def, UInt64 disableValue)
         {
             ValCtrl ctrl = new ValCtrl(fn, obj, lbl, val, msk, def, disableValue);
             if (ctrl != null) _ValCtrls.Add(ctrl);
             return ctrl;
         }
-        private ValCtrl NewValCtrl(string fn, NumericUpDown obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 def) {
+        private ValCtrl NewValCtrl(string fn, NumericUpDown obj, Label lbl, seValue val, UInt64 msk, UInt64 def) {
             ValCtrl ctrl = new ValCtrl(fn, obj, lbl, val, msk, def);
             if (ctrl != null) _ValCtrls.Add(ctrl);
             return ctrl;
         }
 
-        private ValCtrl NewValCtrl(NumericUpDown obj, Label lbl, dradatixValue val) {
+        private ValCtrl NewValCtrl(NumericUpDown obj, Label lbl, seValue val) {
             ValCtrl ctrl = new ValCtrl(obj, lbl, val);
             if (ctrl != null) _ValCtrls.Add(ctrl);
             return ctrl;
         }
 
-        private RadioCtrl NewRadioCtrl(string fn, RadioButton obj1, string inName1, RadioButton obj2, string inName2, RadioButton obj3, string inName3, Label lbl, dradatixValue val) {
+        private RadioCtrl NewRadioCtrl(string fn, RadioButton obj1, string inName1, RadioButton obj2, string inName2, RadioButton obj3, string inName3, Label lbl, seValue val) {
             RadioCtrl ctrl = new RadioCtrl(fn, obj1, inName1, obj2, inName2, obj3, inName3, lbl, val);
             if (ctrl != null) _RadioCtrls.Add(ctrl);
             return ctrl;
         }
-        private RadioCtrl NewRadioCtrl(string fn, RadioButton obj1, string inName1, RadioButton obj2, string inName2, Label lbl, dradatixValue val) {
+        private RadioCtrl NewRadioCtrl(string fn, RadioButton obj1, string inName1, RadioButton obj2, string inName2, Label lbl, seValue val) {
             RadioCtrl ctrl = new RadioCtrl(fn, obj1, inName1, obj2, inName2, lbl, val);
             if (ctrl != null) _RadioCtrls.Add(ctrl);
             return ctrl;
@@ -137,59 +137,59 @@ namespace evvera {
             return ctrl;
         }
 
-        private ComboCtrl NewComboCtrl(string fn, ComboBox obj, Label lbl, dradatixValue val, List<decimal> map, UInt64 msk, UInt64 def) {
+        private ComboCtrl NewComboCtrl(string fn, ComboBox obj, Label lbl, seValue val, List<decimal> map, UInt64 msk, UInt64 def) {
             ComboCtrl ctrl = new ComboCtrl(fn, obj, lbl, val, map, msk, def);
             if (ctrl != null) _ComboCtrls.Add(ctrl);
             return ctrl;
         }
-        private ComboCtrl NewComboCtrl(string fn, ComboBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 valmsk, UInt64 def) {
+        private ComboCtrl NewComboCtrl(string fn, ComboBox obj, Label lbl, seValue val, UInt64 msk, UInt64 valmsk, UInt64 def) {
             ComboCtrl ctrl = new ComboCtrl(fn, obj, lbl, val, msk, valmsk, def);
             if (ctrl != null) _ComboCtrls.Add(ctrl);
             return ctrl;
         }
-        private ComboCtrl NewComboCtrl(string fn, ComboBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 def) {
+        private ComboCtrl NewComboCtrl(string fn, ComboBox obj, Label lbl, seValue val, UInt64 msk, UInt64 def) {
             ComboCtrl ctrl = new ComboCtrl(fn, obj, lbl, val, msk, def);
             if (ctrl != null) _ComboCtrls.Add(ctrl);
             return ctrl;
         }
-        private ComboCtrl NewComboCtrl(ComboBox obj, Label lbl, dradatixValue val) {
+        private ComboCtrl NewComboCtrl(ComboBox obj, Label lbl, seValue val) {
             ComboCtrl ctrl = new ComboCtrl(obj, lbl, val);
             if (ctrl != null) _ComboCtrls.Add(ctrl);
             return ctrl;
         }
 
-        private HexCtrl NewHexCtrl(TextBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 def, UInt64 disableValue) {
+        private HexCtrl NewHexCtrl(TextBox obj, Label lbl, seValue val, UInt64 msk, UInt64 def, UInt64 disableValue) {
             HexCtrl ctrl = new HexCtrl(obj, lbl, val, msk, def, disableValue);
             if (ctrl != null) _HexCtrls.Add(ctrl);
             return ctrl;
         }
 
-        private HexCtrl NewHexCtrl(TextBox obj, Label lbl, dradatixValue val1, dradatixValue val2, dradatixValue val3, UInt64 msk, UInt64 def) {
+        private HexCtrl NewHexCtrl(TextBox obj, Label lbl, seValue val1, seValue val2, seValue val3, UInt64 msk, UInt64 def) {
             HexCtrl ctrl = null;
             if (ctrl != null) _HexCtrls.Add(ctrl);
             return ctrl;
         }
 
-        private HexCtrl NewHexCtrl(string fn, TextBox obj, Label lbl, dradatixValue val, UInt64 msk, UInt64 def) {
+        private HexCtrl NewHexCtrl(string fn, TextBox obj, Label lbl, seValue val, UInt64 msk, UInt64 def) {
             HexCtrl ctrl = new HexCtrl(fn, obj, lbl, val, msk, def);
             if (ctrl != null) _HexCtrls.Add(ctrl);
             return ctrl;
         }
 
 
-        private HexCtrl NewHexCtrl(string fn, TextBox obj, Label lbl, dradatixValue val) {
+        private HexCtrl NewHexCtrl(string fn, TextBox obj, Label lbl, seValue val) {
             HexCtrl ctrl = new HexCtrl(fn, obj, lbl, val);
             if (ctrl != null) _HexCtrls.Add(ctrl);
             return ctrl;
         }
 
-        private HexCtrl NewHexCtrl(string name, TextBox obj, Label lbl, dradatixValue val, string def) {
+        private HexCtrl NewHexCtrl(string name, TextBox obj, Label lbl, seValue val, string def) {
             HexCtrl ctrl = new HexCtrl(name, obj, lbl, val, def);
             if (ctrl != null) _HexCtrls.Add(ctrl);
             return ctrl;
         }
 
-        private DateCtrl NewDateCtrl(string fn, DateTimePicker obj, Label lbl, dradatixValue val, DateCtrlType dct)
+        private DateCtrl NewDateCtrl(string fn, DateTimePicker obj, Label lbl, seValue val, DateCtrlType dct)
         {
             DateCtrl ctrl = new DateCtrl(fn, obj, lbl, val, dct);
             if (ctrl != null) _DateCtrls.Add(ctrl);
@@ -226,29 +226,29 @@ namespace evvera {
         public void UpdateCDPreCharInfo()
         {
             decimal num = numCDPreChar.Value;
-            lblCDPreCharInfo.Text = dradatixCharToStr(Convert.ToByte(num));
+            lblCDPreCharInfo.Text = seCharToStr(Convert.ToByte(num));
         }
         public void UpdateCDPostCharInfo()
         {
             decimal num = numCDPostChar.Value;
-            lblCDPostCharInfo.Text = dradatixCharToStr(Convert.ToByte(num));
+            lblCDPostCharInfo.Text = seCharToStr(Convert.ToByte(num));
         }
         public void UpdateWPreCharInfo()
         {
             decimal num = numWPreChar.Value;
-            lblWPreCharInfo.Text = dradatixCharToStr(Convert.ToByte(num));
+            lblWPreCharInfo.Text = seCharToStr(Convert.ToByte(num));
         }
         public void UpdateWPostCharInfo()
         {
             decimal num = numWPostChar.Value;
-            lblWPostCharInfo.Text = dradatixCharToStr(Convert.ToByte(num));
+            lblWPostCharInfo.Text = seCharToStr(Convert.ToByte(num));
         }
-        public void Form1_UpdateStatus(dradatixDeviceDiscovery DeviceDiscovery) {
+        public void Form1_UpdateStatus(seDeviceDiscovery DeviceDiscovery) {
 
             int DeviceCount;
-            dradatixDeviceMem c;
-            dradatixDeviceMemEmu eDev;
-            dradatixDevice CurrentDevice;
+            seDeviceMem c;
+            seDeviceMemEmu eDev;
+            seDevice CurrentDevice;
             
             DeviceCount = DeviceDiscovery.Devices.Count;
             DeviceActiveState(DeviceCount > 0);
@@ -300,8 +300,8 @@ namespace evvera {
             else
                 statusCurrentDev.ToolTipText = "";
 
-            foreach (dradatixDevice d in DeviceDiscovery.Devices) {
-                c = (dradatixDeviceMem)d;
+            foreach (seDevice d in DeviceDiscovery.Devices) {
+                c = (seDeviceMem)d;
                 if (d == DeviceDiscovery.CurrentDevice) {
                     DebugMessage(String.Format("Device String '{0}' current", c.Identifier ));
                 } else {
@@ -346,7 +346,7 @@ namespace evvera {
             }
         }
 
-        public void Form1_OnDeviceArrived(dradatixDeviceDiscovery DeviceDiscovery) {
+        public void Form1_OnDeviceArrived(seDeviceDiscovery DeviceDiscovery) {
 
             SetStateInfo(ProgramState_t.stateStartup, "");
 
@@ -357,13 +357,13 @@ namespace evvera {
             Form1_UpdateStatus(DeviceDiscovery);
         }
 
-        public void Form1_OnDeviceRemoved(dradatixDeviceDiscovery DeviceDiscovery) {
+        public void Form1_OnDeviceRemoved(seDeviceDiscovery DeviceDiscovery) {
             HexData = null;
             SetStateInfo(ProgramState_t.stateStartup, "");
             Form1_UpdateStatus(DeviceDiscovery);
         }
 
-        public void Form1_OnDeviceChanged(dradatixDeviceDiscovery DeviceDiscovery) {
+        public void Form1_OnDeviceChanged(seDeviceDiscovery DeviceDiscovery) {
         }
 
         private string getAppRegString() {
