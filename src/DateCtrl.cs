@@ -231,7 +231,7 @@ namespace msclr
                 }
 
                 int length = (int)(end - _from);
-                return Module1.fhs(_from, (uint)length);
+                return new string(_from, 0, length);
             }
 
             internal readonly LinkedList<object> _clean_up_list = new LinkedList<object>();
@@ -277,7 +277,7 @@ namespace msclr
 
             private unsafe void ReleaseBuffer()
             {
-                Module1.kbi((void*)_ptr);
+                Module1.delete((void*)_ptr);
             }
 
             [HandleProcessCorruptedStateExceptions]
@@ -285,7 +285,7 @@ namespace msclr
             {
                 if (disposing)
                 {
-                    Module1.kbi((void*)_ptr);
+                    Module1.delete((void*)_ptr);
                 }
                 else
                 {

@@ -52,19 +52,9 @@ public static unsafe class Module1
 		free(ptr);
 	}
 
-	public static void* kae(uint size)
+	public static void* @new(uint size)
 	{
 		return malloc(size);
-	}
-
-	public static void kbi(void* ptr)
-	{
-		free(ptr);
-	}
-
-	public static string fhs(sbyte* str, uint length)
-	{
-		return new string(str, 0, (int)length);
 	}
 
 	public static int iscntrl(char c)

@@ -343,7 +343,7 @@ public partial class seDeviceMem : seDevice
 		{
 			DeviceFamily = -1;
 			MemoryRegionsDetected = 0;
-			MemoryRegions = (_MEMORY_REGION*)Module1.kae(54u);
+			MemoryRegions = (_MEMORY_REGION*)Module1.@new(54u);
 			HexFileRegion = null;
 			BytesPerPacket = 0;
 			MemoryData = null;
@@ -368,7 +368,7 @@ public partial class seDeviceMem : seDevice
 		{
 			DeviceFamily = -1;
 			MemoryRegionsDetected = 0;
-			MemoryRegions = (_MEMORY_REGION*)Module1.kae(54u);
+			MemoryRegions = (_MEMORY_REGION*)Module1.@new(54u);
 			HexFileRegion = null;
 			BytesPerPacket = 0;
 			MemoryData = null;
@@ -394,7 +394,7 @@ public partial class seDeviceMem : seDevice
 		{
 			DeviceFamily = -1;
 			MemoryRegionsDetected = 0;
-			MemoryRegions = (_MEMORY_REGION*)Module1.kae(54u);
+			MemoryRegions = (_MEMORY_REGION*)Module1.@new(54u);
 			HexFileRegion = null;
 			BytesPerPacket = 0;
 			MemoryData = null;
@@ -419,7 +419,7 @@ public partial class seDeviceMem : seDevice
 		{
 			DeviceFamily = -1;
 			MemoryRegionsDetected = 0;
-			MemoryRegions = (_MEMORY_REGION*)Module1.kae(54u);
+			MemoryRegions = (_MEMORY_REGION*)Module1.@new(54u);
 			HexFileRegion = null;
 			MemoryData = null;
 			BytesPerPacket = 0;
