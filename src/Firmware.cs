@@ -174,11 +174,11 @@ public partial class Firmware
 		return false;
 	}
 
-	private hex_rec_t LocateRec(hex_rec_t skpipRec, uint RecAddress)
+	private hex_rec_t LocateRec(hex_rec_t skipRec, uint RecAddress)
 	{
 		foreach (hex_rec_t rec in recList)
 		{
-			if (rec == skpipRec)
+			if (rec == skipRec)
 			{
 				continue;
 			}

@@ -380,17 +380,17 @@ namespace evvera {
 
         private void RegLoadPos() {
            
-            string strong = getAppRegString();
+            string appRegPath = getAppRegString();
 
-            int regtop = Convert.ToInt32(Microsoft.Win32.Registry.GetValue(strong, "PosTop", -1));
-            int regleft = Convert.ToInt32(Microsoft.Win32.Registry.GetValue(strong, "PosLeft", -1));
+            int regtop = Convert.ToInt32(Microsoft.Win32.Registry.GetValue(appRegPath, "PosTop", -1));
+            int regleft = Convert.ToInt32(Microsoft.Win32.Registry.GetValue(appRegPath, "PosLeft", -1));
 
             if ( (regleft <0) || (regtop<0) )
             {
-               strong = getAppRegStringOld();
+               appRegPath = getAppRegStringOld();
 
-               regtop = Convert.ToInt32(Microsoft.Win32.Registry.GetValue(strong, "PosTop", -1));
-               regleft = Convert.ToInt32(Microsoft.Win32.Registry.GetValue(strong, "PosLeft", -1));
+               regtop = Convert.ToInt32(Microsoft.Win32.Registry.GetValue(appRegPath, "PosTop", -1));
+               regleft = Convert.ToInt32(Microsoft.Win32.Registry.GetValue(appRegPath, "PosLeft", -1));
             }
             if ((regleft > 0) && (regtop > 0)) {
 
@@ -402,13 +402,13 @@ namespace evvera {
         {
             string strPanel;
 
-            string strong = getAppRegString();
-            strPanel = Convert.ToString(Microsoft.Win32.Registry.GetValue(strong, "Panel", ""));
+            string appRegPath = getAppRegString();
+            strPanel = Convert.ToString(Microsoft.Win32.Registry.GetValue(appRegPath, "Panel", ""));
 
             if (string.IsNullOrEmpty(strPanel))
             { 
-               strong = getAppRegStringOld();
-               strPanel = Convert.ToString(Microsoft.Win32.Registry.GetValue(strong, "Panel", ""));
+               appRegPath = getAppRegStringOld();
+               strPanel = Convert.ToString(Microsoft.Win32.Registry.GetValue(appRegPath, "Panel", ""));
             }
 
             if (string.IsNullOrEmpty(strPanel))
@@ -423,37 +423,37 @@ namespace evvera {
         private bool RegLoadInternalMode()
         {
             bool internalFunctions;
-            string strong = getAppRegString();
-            internalFunctions = Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(strong, "Internal", false));
+            string appRegPath = getAppRegString();
+            internalFunctions = Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(appRegPath, "Internal", false));
             if (internalFunctions)
                 return true;
 
-            string strong1 = @"HKEY_CURRENT_USER\Software\RenleVio";
-            return Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(strong1, "Internal", false));
+            string companyRegPath = @"HKEY_CURRENT_USER\Software\RenleVio";
+            return Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(companyRegPath, "Internal", false));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         private bool RegLoadDebugMode()
         {
             bool debugFunctions;
-            string strong = getAppRegString();
-            debugFunctions = Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(strong, "Debug", false));
+            string appRegPath = getAppRegString();
+            debugFunctions = Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(appRegPath, "Debug", false));
             if (debugFunctions == true)
                 return true;
 
-            string strong1 = @"HKEY_CURRENT_USER\Software\RenleVio";
-            return Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(strong1, "Debug", false));
+            string companyRegPath = @"HKEY_CURRENT_USER\Software\RenleVio";
+            return Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(companyRegPath, "Debug", false));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        private bool RemoveThreeNode(string name, TreeNodeCollection list)
+        private bool RemoveTreeNode(string name, TreeNodeCollection list)
         {
             int pos1;
             pos1 = -1;
             foreach (TreeNode local in list)
             {
                 pos1 = pos1 + 1;
-                if ((local.Nodes != null) && this.RemoveThreeNode(name, local.Nodes))
+                if ((local.Nodes != null) && this.RemoveTreeNode(name, local.Nodes))
                 {
                     return true;
                 }

@@ -56,7 +56,7 @@ namespace evvera {
             DeviceActiveState(false);
 
             this.PanelData.FindAll(x => { return x.disabled == true; })
-                .ForEach(x => RemoveThreeNode(x.nodeText, tvIndex.Nodes));
+                .ForEach(x => RemoveTreeNode(x.nodeText, tvIndex.Nodes));
             PruneTree(tvIndex.Nodes);
 
             var sDipValue = new seValue(_DeviceDiscovery, "System", "DIP", 0);
@@ -258,7 +258,7 @@ namespace evvera {
         private void RunTests() {
             if (debugMode) {
                 var seT = new seTestBase(this);
-                seT.Run2();
+                seT.RunStepwise();
             }
         }
         private void HideOtherPanels(Panel panel) {

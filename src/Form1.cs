@@ -299,7 +299,7 @@ namespace evvera
 
         public Form1()
         {
-            bool mymonitor = false;
+            bool setupDone = false;
             try
             {
                 InitializeComponent();
@@ -340,11 +340,11 @@ namespace evvera
                 _DeviceDiscovery.RegisterDeviceChangedMessage(Handle);
 
                 // setup done
-                mymonitor = true;
+                setupDone = true;
             }
             finally
             {
-	            if (mymonitor == false)
+	            if (setupDone == false)
                 {
                     base.Dispose(true);
                 }

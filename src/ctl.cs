@@ -935,9 +935,9 @@ public class ValueControlBase : _CtrlRoot
             if (ValuesSetReady() == 0)
                 return;
         }
-        bool okflag = Changed;
+        bool changed = Changed;
         ValueSet(val);
-        if (okflag)
+        if (changed)
             Change();
     }
 

@@ -87,7 +87,7 @@ namespace evvera
         public string InterfaceName;
 
         // test user control compare variables
-        unsafe public byte* enuMemory = (byte*)0;
+        unsafe public byte* emuMemory = (byte*)0;
         public memPos LastPosition;
         public NumericUpDown NumberBox;
         public TextBox tbox;
@@ -246,7 +246,7 @@ namespace evvera
             resetTest();
             this.Name = "Emulator INIT / unmount";
             this.ShortName = "Emulator";
-            stepList.Add(new testStep_t_(testInitEmulator2));
+            stepList.Add(new testStep_t_(testInitEmulatorStepwise));
             stepList.Add(new testStep_t_(testRemoveDeviceEmulator));
             stepList.Add(new testStep_t_(testRemoveWaitDeviceEmulator));
             stepList.Add(new testStep_t_(testInternal_Cleanup));
@@ -1130,7 +1130,7 @@ namespace evvera
             this.uiForm.testResults(Run, this.Status);
             return Run;
         }
-        public virtual seTestStatus_t_ Run2()
+        public virtual seTestStatus_t_ RunStepwise()
         {
             seTestStatus_t_ Status = seTestStatus_t_.None;
             if (this.isRunning)
@@ -1403,8 +1403,8 @@ namespace evvera
             string readVal = "";
             string expVal = "";
             int fail = -1;
-            enuMemory = this.devEmu.GetBuf();
-            if (enuMemory == null)
+            emuMemory = this.devEmu.GetBuf();
+            if (emuMemory == null)
             {
                 this.Trace(seTestDebugLevel_t.Error, "Emulator did not return a memory pointer");
                 return seTestStatus_t_.Fail;
@@ -1416,7 +1416,7 @@ namespace evvera
                 {
                     do
                     {
-                        byte x = this.enuMemory[i + valStart];
+                        byte x = this.emuMemory[i + valStart];
                         if (x != valExpected[i])
                         {
                             int r;
@@ -1641,7 +1641,7 @@ namespace evvera
 
             return seTestStatus_t_.Complete;
         }
-        public virtual seTestStatus_t_ testInitEmulator2()
+        public virtual seTestStatus_t_ testInitEmulatorStepwise()
         {
             this.Trace(seTestDebugLevel_t.Trace, string.Format("Init emulator localState {0}", initLocalState));
             switch (initLocalState)
@@ -1665,8 +1665,8 @@ namespace evvera
                     }
                 case 1:
                     {
-                        seTestStatus_t_ State2 = this.testAddWaitDeviceEmulator();
-                        switch (State2)
+                        seTestStatus_t_ State = this.testAddWaitDeviceEmulator();
+                        switch (State)
                         {
                             case seTestStatus_t_.Complete:
                                 initLocalState += 1;
@@ -1679,16 +1679,16 @@ namespace evvera
                                 initLocalState = 0;
                                 break;
                         }
-                        return State2;
+                        return State;
                     }
                 case 2:
                     {
-                        seTestStatus_t_ State3 = this.testRemoveEmulator();
-                        if (State3 != seTestStatus_t_.Complete)
+                        seTestStatus_t_ State = this.testRemoveEmulator();
+                        if (State != seTestStatus_t_.Complete)
                         {
                             this.Trace(seTestDebugLevel_t.Error, "Init imulator failed, remove emulator failed");
                             initLocalState = 0;
-                            return State3;
+                            return State;
                         }
                         initLocalState += 1;
                         stepRetries -= 1;
@@ -1696,12 +1696,12 @@ namespace evvera
                     }
                 case 3:
                     {
-                        seTestStatus_t_ State4 = this.testEraseDeviceEmulator();
-                        if (State4 != seTestStatus_t_.Complete)
+                        seTestStatus_t_ State = this.testEraseDeviceEmulator();
+                        if (State != seTestStatus_t_.Complete)
                         {
                             this.Trace(seTestDebugLevel_t.Error, "Init imulator failed, erase emulator failed");
                             initLocalState = 0;
-                            return State4;
+                            return State;
                         }
                         initLocalState = 0;
                         this.Trace(seTestDebugLevel_t.Debug, "Emulator init .. successful");
