@@ -17,21 +17,12 @@ namespace evvera
 
         private void DeviceActiveState([MarshalAs(UnmanagedType.U1)] bool btnState)
         {
-            bool mBtnRestart;
-            bool miEraseDeviceState;
-            bool mMiSelfTest;
-            bool mMiVerify;
-            seDeviceDiscovery _DeviceDiscovery;
-            byte progStateHack;
-            byte activePanel;
-            byte hideDevVal;
-            byte mClearBtn;
-            byte active;
-            byte btnDualOK;
+            bool firmwarePanel;
+            bool active;
+            bool miVisible;
             buttonState = btnState;
             if (btnState)
             {
-                _DeviceDiscovery = this._DeviceDiscovery;
                 if (_DeviceDiscovery == null)
                 {
                     buttonState = false;
@@ -43,99 +34,33 @@ namespace evvera
             }
 
             this.miToolsFormat.Enabled = buttonState;
-            activePanel = (ActivePanel == pnlFirmware) ? (byte)1 : (byte)0;
+            firmwarePanel = ActivePanel == pnlFirmware;
 
-            if (buttonState && (activePanel == 0))
-            {
-                progStateHack = 1;
-            }
-            else
-            {
-                progStateHack = 0;
-            }
+            btnWrite.Enabled = buttonState && !firmwarePanel;
 
-            btnWrite.Enabled = progStateHack != 0;
+            btnClear.Enabled = !firmwarePanel;
 
-            mClearBtn = (byte)((activePanel == 0) ? 1 : 0);
-            btnClear.Enabled = mClearBtn != 0;
+            lblDeviceValue.Visible = !firmwarePanel;
 
-            hideDevVal = (byte)((activePanel == 0) ? 1 : 0);
-            lblDeviceValue.Visible = hideDevVal != 0;
-
-            if (buttonState && !ProgrammingRunning())
-            {
-                btnDualOK = 1;
-            }
-            else
-            {
-                btnDualOK = 0;
-            }
-
-            active = (byte)btnDualOK;
-            btnRestart.Enabled = active != 0;
+            active = buttonState && !ProgrammingRunning();
+            btnRestart.Enabled = active;
             miTools.Visible = internalMode;
 
-            if (active != 0)
-            {
-                mBtnRestart = miTools.Visible;
-            }
-            else
-            {
-                mBtnRestart = false;
-            }
+            miDeviceRestart.Enabled = active && miTools.Visible;
 
-            miDeviceRestart.Enabled = mBtnRestart;
-
-            if (active != 0)
-            {
-                miEraseDeviceState = miTools.Visible;
-            }
-            else
-            {
-                miEraseDeviceState = false;
-            }
-
-            miEraseDevice.Enabled = miEraseDeviceState;
+            miEraseDevice.Enabled = active && miTools.Visible;
             miToggleInfo.Enabled = miTools.Visible;
 
-            var miVisible = (byte)((!ProgrammingRunning()) ? 1 : 0);
+            miVisible = !ProgrammingRunning();
 
             miDeviceEmulator.Visible = debugMode;
             miVerify.Visible = debugMode;
 
-            if (miVisible != 0)
-            {
-                mMiVerify = debugMode;
-            }
-            else
-            {
-                mMiVerify = false;
-            }
-
-            miDeviceEmulator.Enabled = mMiVerify;
+            miDeviceEmulator.Enabled = miVisible && debugMode;
             miSelfTest.Visible = debugMode;
-            if (miVisible != 0)
-            {
-                mMiSelfTest = debugMode;
-            }
-            else
-            {
-                mMiSelfTest = false;
-            }
+            miSelfTest.Enabled = miVisible && debugMode;
 
-            miSelfTest.Enabled = mMiSelfTest;
-
-            byte mBtnProgram;
-            if (active != 0 && _HexFileName != "" && _HexFileValid)
-            {
-                mBtnProgram = 1;
-            }
-            else
-            {
-                mBtnProgram = 0;
-            }
-
-            btnProgram.Enabled = mBtnProgram != 0;
+            btnProgram.Enabled = active && _HexFileName != "" && _HexFileValid;
         }
 
         private void btnWrite_Click(object sender, EventArgs e)
@@ -170,10 +95,7 @@ namespace evvera
 
         private void cbSoftDip_CheckedChanged(object sender, EventArgs e)
         {
-            bool chkVal;
-            var TextBox1 = (byte)(!cbSoftDip.Checked ? 1 : 0);
-
-            chkVal = TextBox1 != 0;
+            bool chkVal = !cbSoftDip.Checked;
             lblFormatId.Enabled = chkVal;
             numFormatId.Enabled = chkVal;
             lblFormatIdDev.Enabled = chkVal;
@@ -191,16 +113,14 @@ namespace evvera
 
         private void cbCDDisablePre_CheckedChanged(object sender, EventArgs e)
         {
-            bool toCheck;
-            toCheck = (byte)(!cbCDDisablePre.Checked ? 1 : 0) != 0;
+            bool toCheck = !cbCDDisablePre.Checked;
             numCDPreChar.Enabled = toCheck;
             lblCDPreCharDev.Enabled = toCheck;
         }
 
         private void cbCDDisablePost_CheckedChanged(object sender, EventArgs e)
         {
-            bool toChk;
-            toChk = (byte)(!cbCDDisablePost.Checked ? 1 : 0) != 0;
+            bool toChk = !cbCDDisablePost.Checked;
             numCDPostChar.Enabled = toChk;
             lblCDPostCharDev.Enabled = toChk;
         }
@@ -226,8 +146,7 @@ namespace evvera
             maxVal = o;
             len = numCDLength.Value;
             maxLen = len;
-            var Increment = 1;
-            var CDMaxVal = numCDInputLen.Value - Increment;
+            var CDMaxVal = numCDInputLen.Value - 1;
             if (o > CDMaxVal)
             {
                 maxVal = CDMaxVal;
@@ -281,14 +200,12 @@ namespace evvera
 
         private void cbWDisablePre_CheckedChanged(object sender, EventArgs e)
         {
-            var TextBox1 = !cbWDisablePre.Checked ? 1 : 0; // Checked -> 0// !Checked -> 1
-            numWPreChar.Enabled = (byte)TextBox1 != 0;
+            numWPreChar.Enabled = !cbWDisablePre.Checked;
         }
 
         private void cbWDisablePost_CheckedChanged(object sender, EventArgs e)
         {
-            var TextBox1 = !cbWDisablePost.Checked ? 1 : 0; // Checked -> 0// !Checked -> 1
-            numWPostChar.Enabled = (byte)TextBox1 != 0;
+            numWPostChar.Enabled = !cbWDisablePost.Checked;
         }
 
         private void formatToolStripMenuItem_Click(object sender, EventArgs e)
@@ -347,17 +264,16 @@ namespace evvera
             maxVal = o;
             len = numWLength.Value;
             maxLen = len;
-            var Increment = 1;
-            var CDMaxVal = numWStrLen.Value - Increment;
-            if (o > CDMaxVal)
+            var WMaxVal = numWStrLen.Value - 1;
+            if (o > WMaxVal)
             {
-                maxVal = CDMaxVal;
+                maxVal = WMaxVal;
             }
 
-            decimal CDmaxLen = numWStrLen.Value - maxVal;
-            if (len > CDmaxLen)
+            decimal WmaxLen = numWStrLen.Value - maxVal;
+            if (len > WmaxLen)
             {
-                maxLen = CDmaxLen;
+                maxLen = WmaxLen;
             }
 
             numWLength.Value = maxLen;
@@ -451,11 +367,10 @@ namespace evvera
 
         private void RefreshUseSystemTime()
         {
-            byte val;
-            val = (byte)((cbUseSystemTime.CheckState == CheckState.Checked) ? 1 : 0);
+            bool useSystemTime = cbUseSystemTime.CheckState == CheckState.Checked;
 
-            pickDate.Enabled = (byte)((val == 0) ? 1 : 0) != 0;
-            pickTime.Enabled = (byte)((val == 0) ? 1 : 0) != 0;
+            pickDate.Enabled = !useSystemTime;
+            pickTime.Enabled = !useSystemTime;
         }
 
         private void cbUseSystemTime_CheckedChanged(object sender, EventArgs e)
@@ -478,7 +393,7 @@ namespace evvera
             _HexFileName = "";
             if (CurrentFirmware != null)
             {
-                IDisposable disposable = (object)CurrentFirmware as IDisposable;
+                IDisposable disposable = CurrentFirmware as IDisposable;
                 if (disposable != null)
                 {
                     disposable.Dispose();
@@ -580,9 +495,6 @@ namespace evvera
 
         private void SetStateInfo(string info, int num)
         {
-            Color red;
-            Color color;
-            seDeviceDiscovery sbrdd;
             if (lblProgrammingStatus.InvokeRequired)
             {
                 object[] list;
@@ -605,15 +517,13 @@ namespace evvera
                         if ((ProgramState == ProgramState_t.PS_WriteFailure || ProgramState == ProgramState_t.PS_UpdateFailure)
                             && lblProgrammingStatus.ForeColor != Color.Red)
                         {
-                            color = Color.Red;
-                            lblProgrammingStatus.ForeColor = color;
+                            lblProgrammingStatus.ForeColor = Color.Red;
                         }
 
-                        sbrdd = _DeviceDiscovery;
-                        seDevice currentDevice = sbrdd.CurrentDevice;
+                        seDevice currentDevice = _DeviceDiscovery.CurrentDevice;
                         if (currentDevice != null)
                         {
-                            sbrdd.KillDevice(currentDevice);
+                            _DeviceDiscovery.KillDevice(currentDevice);
                             _DeviceDiscovery.DiscoverDevices();
                         }
 
@@ -622,8 +532,7 @@ namespace evvera
                     case ProgramState_t.PS_Error:
                         if (lblProgrammingStatus.ForeColor != Color.Red)
                         {
-                            red = Color.Red;
-                            lblProgrammingStatus.ForeColor = red;
+                            lblProgrammingStatus.ForeColor = Color.Red;
                         }
 
                         break;
@@ -842,7 +751,7 @@ namespace evvera
 
         private void miToggleInfo_Click(object sender, EventArgs e)
         {
-            rtfInfo.Visible = (byte)(rtfInfo.Visible == false ? 1 : 0) != 0;
+            rtfInfo.Visible = !rtfInfo.Visible;
             if (rtfInfo.Visible)
             {
                 HideOtherPanels(null);
@@ -864,8 +773,7 @@ namespace evvera
             statusCurrentDev.Text = info;
             if (!res)
             {
-                Color red = Color.FromName("Red");
-                statusCurrentDev.ForeColor = red;
+                statusCurrentDev.ForeColor = Color.FromName("Red");
             }
         }
 
@@ -883,7 +791,7 @@ namespace evvera
                 {
                     devEmu = devEmuHold;
                     devEmuHold = null;
-                    ((seDeviceMem)devEmu).Initialize();
+                    devEmu.Initialize();
                 }
                 else
                 {

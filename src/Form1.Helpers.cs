@@ -225,29 +225,23 @@ namespace evvera {
         }
         public void UpdateCDPreCharInfo()
         {
-            decimal num = numCDPreChar.Value;
-            lblCDPreCharInfo.Text = seCharToStr(Convert.ToByte(num));
+            lblCDPreCharInfo.Text = seCharToStr(Convert.ToByte(numCDPreChar.Value));
         }
         public void UpdateCDPostCharInfo()
         {
-            decimal num = numCDPostChar.Value;
-            lblCDPostCharInfo.Text = seCharToStr(Convert.ToByte(num));
+            lblCDPostCharInfo.Text = seCharToStr(Convert.ToByte(numCDPostChar.Value));
         }
         public void UpdateWPreCharInfo()
         {
-            decimal num = numWPreChar.Value;
-            lblWPreCharInfo.Text = seCharToStr(Convert.ToByte(num));
+            lblWPreCharInfo.Text = seCharToStr(Convert.ToByte(numWPreChar.Value));
         }
         public void UpdateWPostCharInfo()
         {
-            decimal num = numWPostChar.Value;
-            lblWPostCharInfo.Text = seCharToStr(Convert.ToByte(num));
+            lblWPostCharInfo.Text = seCharToStr(Convert.ToByte(numWPostChar.Value));
         }
         public void Form1_UpdateStatus(seDeviceDiscovery DeviceDiscovery) {
 
             int DeviceCount;
-            seDeviceMem c;
-            seDeviceMemEmu eDev;
             seDevice CurrentDevice;
             
             DeviceCount = DeviceDiscovery.Devices.Count;
@@ -258,9 +252,7 @@ namespace evvera {
             switch (DeviceCount) {
                 case 0:
                     statusLabel.Text = "No devices connected";
-
-                    Color col = Color.FromName("Red");
-                    statusLabel.ForeColor = col;
+                    statusLabel.ForeColor = Color.FromName("Red");
 
                     break;
                 case 1:
@@ -274,17 +266,15 @@ namespace evvera {
                         if (DeviceDiscovery.CurrentDevice.DeviceFamily ==98)
                             statusLabel.Text = statusLabel.Text + " EMU32";
                     }
-                    Color col5 = Color.FromName("Blue");
-                    statusLabel.ForeColor = col5;
-                    
+                    statusLabel.ForeColor = Color.FromName("Blue");
+
                     break;
                 default:
 
                     statusLabel.Text = String.Format("{0} devices connected", DeviceDiscovery.Devices.Count);
 
-                    Color col3 = Color.FromName("Blue");
-                    statusLabel.ForeColor = col3;
-                    
+                    statusLabel.ForeColor = Color.FromName("Blue");
+
                     break;
             }
             statusCurrentDev.ForeColor = startStatusCurrentDevColor;
@@ -301,11 +291,10 @@ namespace evvera {
                 statusCurrentDev.ToolTipText = "";
 
             foreach (seDevice d in DeviceDiscovery.Devices) {
-                c = (seDeviceMem)d;
                 if (d == DeviceDiscovery.CurrentDevice) {
-                    DebugMessage(String.Format("Device String '{0}' current", c.Identifier ));
+                    DebugMessage(String.Format("Device String '{0}' current", d.Identifier ));
                 } else {
-                    DebugMessage(String.Format("Device String '{0}'", c.Identifier ));
+                    DebugMessage(String.Format("Device String '{0}'", d.Identifier ));
                 }
             }
 
@@ -338,9 +327,8 @@ namespace evvera {
             }
 
             if (DeviceCount == 0) {
-                eDev = devEmu;
-                if (eDev != null) {
-                    eDev.Initialize();
+                if (devEmu != null) {
+                    devEmu.Initialize();
                     _DeviceDiscovery.AddDevice(devEmu);
                 }
             }
@@ -448,11 +436,8 @@ namespace evvera {
         [return: MarshalAs(UnmanagedType.U1)]
         private bool RemoveTreeNode(string name, TreeNodeCollection list)
         {
-            int pos1;
-            pos1 = -1;
             foreach (TreeNode local in list)
             {
-                pos1 = pos1 + 1;
                 if ((local.Nodes != null) && this.RemoveTreeNode(name, local.Nodes))
                 {
                     return true;
