@@ -21,7 +21,7 @@ public class BoolCtrl : BoolCtrlBase
   value.OnDeviceRemoved += _ValueClear;
   value.OnDeviceAdded += _ValueSet;
   DisVal = disableValue; DisValSet = true;
-  DefVal = (mask & def) == mask ? true : false;
+  DefVal = (mask & def) == mask;
   CheckControl.CheckedChanged += ParentChanged;
   DevVal = PreVal = DefVal;
   ResetDisplay();
@@ -36,7 +36,7 @@ public class BoolCtrl : BoolCtrlBase
   value.OnDeviceRemoved += _ValueClear;
   value.OnDeviceAdded += _ValueSet;
   DisVal = disableValue; DisValSet = true;
-  DefVal = (mask & def) == mask ? true : false;
+  DefVal = (mask & def) == mask;
   CheckControl.CheckedChanged += ParentChanged;
   DevVal = PreVal = DefVal;
   ResetDisplay();
@@ -49,7 +49,7 @@ public class BoolCtrl : BoolCtrlBase
   value.OnValueChanged += _ValueChanged;
   value.OnDeviceRemoved += _ValueClear;
   value.OnDeviceAdded += _ValueSet;
-  DefVal = (mask & def) == mask ? true : false;
+  DefVal = (mask & def) == mask;
   CheckControl.CheckedChanged += ParentChanged;
   DevVal = PreVal = DefVal;
   ResetDisplay();
@@ -83,7 +83,7 @@ public class BoolCtrl : BoolCtrlBase
  [return: MarshalAs(UnmanagedType.U1)]
  override public Boolean ConvertToType(UInt64 aVal)
  {
-  return (valuemask & aVal) == valuemask ? true : false;
+  return (valuemask & aVal) == valuemask;
  }
 
  override public void Change()

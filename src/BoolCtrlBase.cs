@@ -36,7 +36,6 @@ public class BoolCtrlBase : _CtrlRoot
  protected Boolean VLocked;
   public BoolCtrlBase()
   {
-   _CtrlRoot t = new _CtrlRoot();
    Changed = false;
    DevValSet = false;
    DevValChanged = false;

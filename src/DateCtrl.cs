@@ -277,7 +277,7 @@ namespace msclr
 
             private unsafe void ReleaseBuffer()
             {
-                Module1.delete((void*)_ptr);
+                Module1.delete(_ptr);
             }
 
             [HandleProcessCorruptedStateExceptions]
@@ -285,7 +285,7 @@ namespace msclr
             {
                 if (disposing)
                 {
-                    Module1.delete((void*)_ptr);
+                    Module1.delete(_ptr);
                 }
                 else
                 {

@@ -39,7 +39,6 @@ public class DecimalCtrl : _CtrlRoot
 
   public DecimalCtrl()
   {
-   _CtrlRoot t = new _CtrlRoot();
    Changed = false;
    DevValSet = false;
    DevValChanged = false;
@@ -63,8 +62,7 @@ public class DecimalCtrl : _CtrlRoot
  {
   if(_noWrite) return "suppressed";
   if(DevValSet) return(LabelStr(DevVal));
-  decimal t = GetParent();
-   return(LabelStr(t));
+  return(LabelStr(GetParent()));
  }
 
  /* virtual things:
@@ -76,8 +74,7 @@ public class DecimalCtrl : _CtrlRoot
  virtual public void SetParent(decimal val) { }
  [return: MarshalAs(UnmanagedType.U1)]
  virtual public Boolean CompareParent(decimal val) {
-    decimal t = GetParent();
-   return val == t;
+   return val == GetParent();
  }
  [return: MarshalAs(UnmanagedType.U1)]
  virtual public Boolean ValuesEqual(decimal a, decimal b) { return a == b; }
@@ -121,8 +118,7 @@ public class DecimalCtrl : _CtrlRoot
   if(!PreValSet && !Changed)
     {
     PreValSet = true;
-    decimal t = GetParent();
-    PreVal = t;
+    PreVal = GetParent();
     }
   Locked = true;
   SetParent(val);
@@ -150,10 +146,7 @@ public class DecimalCtrl : _CtrlRoot
     bitmask *= 2;
     }
 
-  if(DevValSet) { decimal r = DevOrg;
- Locked = true; SetParent(r); Locked = false; }
-  else { decimal r = DefVal;
- Locked = true; SetParent(r); Locked = false; }
+  if(DevValSet) SetParentLocked(DevOrg); else SetParentLocked(DefVal);
   Changed = false; UpdateDisplay();
  }
 
@@ -270,8 +263,7 @@ public class DecimalCtrl : _CtrlRoot
   DevVal = DefVal;
   DevOrg = DefVal;
   valuesClearPending = 0;
-  if(PreValSet && !Changed) { decimal r = PreVal;
- Locked = true; SetParent(r); Locked = false; }
+  if(PreValSet && !Changed) SetParentLocked(PreVal);
   PreValSet = false;
   UpdateDisplay();
  }
@@ -341,12 +333,10 @@ public class DecimalCtrl : _CtrlRoot
 
  virtual public void ValueSet(seValue val)
  {
-    decimal _DevOrg;
-   _DevOrg = default(decimal);
   valuesSetPending = 0;
   if(ParentRO)
     {
-    _DevOrg = ConvertToType((UInt64) val.GetValue());
+    decimal _DevOrg = ConvertToType((UInt64) val.GetValue());
     if(!(CompareParent(_DevOrg))) SetValueLocked(0);
     }
   if(DisValSet && val.GetValue() == (long) DisVal)

@@ -133,7 +133,7 @@ namespace evvera
 			{
 				uint size = 0u;
 				Module1.SetupDiGetDeviceInterfaceDetailW(deviceInfoSet, &interfaceData, null, 0u, &size, IntPtr.Zero);
-				Module1.delete((void*)DeviceInterfaceData);
+				Module1.delete(DeviceInterfaceData);
 				DeviceInterfaceData = (_SP_DEVICE_INTERFACE_DETAIL_DATA_W*)Module1.malloc(size);
 				DeviceInterfaceData->cbSize = (uint)((IntPtr.Size == 8) ? 8 : 6);
 				if (Module1.SetupDiGetDeviceInterfaceDetailW(deviceInfoSet, &interfaceData, DeviceInterfaceData, size, &size, IntPtr.Zero) == 0)
@@ -206,10 +206,7 @@ namespace evvera
 
 		public void RemoveDevice(seDevice device)
 		{
-			object[] array = new object[0];
-			object[] args;
-			args = array;
-			DebugMessage("Device removed", args);
+			DebugMessage("Device removed");
 			device.OnClose -= DeviceClose;
 			Devices.Remove(device);
 			if (CurrentDevice == device)
@@ -259,12 +256,12 @@ namespace evvera
 		{
 			if (DeviceId != null)
 			{
-				Module1.delete((void*)DeviceId);
+				Module1.delete(DeviceId);
 				DeviceId = null;
 			}
 			if (DeviceInterfaceData != null)
 			{
-				Module1.delete((void*)DeviceInterfaceData);
+				Module1.delete(DeviceInterfaceData);
 				DeviceInterfaceData = null;
 			}
 			if (Devices == null)
@@ -285,10 +282,7 @@ namespace evvera
 
 		private void DebugMessage(string str, params object[] args)
 		{
-			string.Format(str, args);
-			StringEventArgs e;
-			e = new StringEventArgs(string.Format(str, args));
-			raise_OnDebugMessage(this, e);
+			raise_OnDebugMessage(this, new StringEventArgs(string.Format(str, args)));
 		}
 
 		private void DeviceDebugMessages(object sender, StringEventArgs StringEvent)

@@ -611,8 +611,6 @@ public class ValueControlBase : _CtrlRoot
     //////////////////
     public ValueControlBase()
     {
-        new _CtrlRoot();
-    
         // Only start off with something changed on parameters that
         // I really want updated first thing.
         Changed = false;
@@ -996,8 +994,7 @@ public class ValueControlBase : _CtrlRoot
                 return;
             }
         }
-        ulong vall = (ulong)tmpValue.GetValue();
-        tmpDevVal = ConvertToType(vall);
+        tmpDevVal = ConvertToType((ulong)tmpValue.GetValue());
         if (Disabled == true)
         {
             tmpDevVal = DefVal;

@@ -32,8 +32,9 @@ public class M_Map : memBlock
 		Name = "M";
 		Address = 0x00;
 		Positions = new memPos[] { new memPos("BLK", 0, 0, 0), new memPos("AUT", 0, 0, 0),
-			new memPos("Key0", 0, 0xFF, 2), new memPos("Key1", 0, 0xFF, 2), new memPos("Key2", 0, 0xFF, 2),
-			new memPos("Key3", 0, 0xFF, 2), new memPos("Key4", 0, 0xFF, 2), new memPos("Key5", 0, 0xFF, 2),
+			new memPos("Key0", 0, 0xFF, (byte)memPos.rMemOptions.MEM_OPT_MASK), new memPos("Key1", 0, 0xFF, (byte)memPos.rMemOptions.MEM_OPT_MASK),
+			new memPos("Key2", 0, 0xFF, (byte)memPos.rMemOptions.MEM_OPT_MASK), new memPos("Key3", 0, 0xFF, (byte)memPos.rMemOptions.MEM_OPT_MASK),
+			new memPos("Key4", 0, 0xFF, (byte)memPos.rMemOptions.MEM_OPT_MASK), new memPos("Key5", 0, 0xFF, (byte)memPos.rMemOptions.MEM_OPT_MASK),
 			new memPos("BCC", 0, 0, 0) };
 	}
 }
@@ -47,7 +48,7 @@ public class OSDP_Map : memBlock
 		Positions = new memPos[18];
 		for (int i = 0; i < 16; i++)
 		{
-			Positions[i] = new memPos("Key" + i, 0, 0xFF, 2);
+			Positions[i] = new memPos("Key" + i, 0, 0xFF, (byte)memPos.rMemOptions.MEM_OPT_MASK);
 		}
 		Positions[16] = new memPos("Address", 0, 0, 0);
 		Positions[17] = new memPos("Speed", 0, 0, 0);
@@ -119,7 +120,7 @@ public class DFKey_Map : memBlock
 		Positions = new memPos[16];
 		for (int i = 0; i < 16; i++)
 		{
-			Positions[i] = new memPos("Key" + i, 0, 0xFF, 2);
+			Positions[i] = new memPos("Key" + i, 0, 0xFF, (byte)memPos.rMemOptions.MEM_OPT_MASK);
 		}
 	}
 }

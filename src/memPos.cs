@@ -125,7 +125,6 @@ public partial class memPos
 
 	public memPos(string _Name, uint _Address, byte _Default, byte _Options)
 	{
-		new memPos();
 		Name = _Name;
 		Offset = _Address;
 		Default = _Default;
@@ -144,17 +143,11 @@ public partial class memPos
 		{
 			Changed = true;
 			New = NewValue;
-			seDeviceMem device = Device;
-			if (device != null)
+			if (Device != null)
 			{
-				device.SetMem(Address, NewValue);
+				Device.SetMem(Address, NewValue);
 			}
-			memPosEventHandler memPosEventHandler;
-			memPosEventHandler = valueChangedHandler;
-			if (memPosEventHandler != null)
-			{
-				memPosEventHandler(this);
-			}
+			raise_OnValueChanged(this);
 		}
 		return false;
 	}
@@ -172,12 +165,7 @@ public partial class memPos
 
 	public void NotifyValueChangd()
 	{
-		memPosEventHandler memPosEventHandler;
-		memPosEventHandler = valueChangedHandler;
-		if (memPosEventHandler != null)
-		{
-			memPosEventHandler(this);
-		}
+		raise_OnValueChanged(this);
 	}
 
 	public void Init(byte NewValue)
@@ -187,33 +175,26 @@ public partial class memPos
 		Changed = false;
 		IsMasked = false;
 		Current = NewValue;
-		if ((byte)(Options & 4) != 0 && NewValue == 255)
-		{
-			byte @default;
-			@default = Default;
-			New = @default;
-			IsDefault = true;
-			Changed = true;
-			Device.SetMem(Address, @default);
-		}
-		else if ((byte)(Options & 2) != 0)
+		if ((Options & 4) != 0 && NewValue == 255)
 		{
 			New = Default;
-			IsDefault = ((NewValue == byte.MaxValue) ? true : false);
+			IsDefault = true;
+			Changed = true;
+			Device.SetMem(Address, Default);
+		}
+		else if ((Options & (byte)rMemOptions.MEM_OPT_MASK) != 0)
+		{
+			New = Default;
+			IsDefault = NewValue == byte.MaxValue;
 			IsMasked = true;
 			Changed = false;
 		}
 		else
 		{
-			IsDefault = ((NewValue == byte.MaxValue) ? true : false);
+			IsDefault = NewValue == byte.MaxValue;
 			New = NewValue;
 		}
-		memPosEventHandler memPosEventHandler;
-		memPosEventHandler = valueChangedHandler;
-		if (memPosEventHandler != null)
-		{
-			memPosEventHandler(this);
-		}
+		raise_OnValueChanged(this);
 	}
 
 	public void SetDefault()

@@ -125,36 +125,30 @@ public partial class seDevice : IDisposable
 
 	private unsafe void ReleaseDeviceResources()
 	{
-		Module1.free((void*)wcPath);
-		seRegionData seRegionData = HexFileRegion;
-		if (seRegionData != null)
+		Module1.free(wcPath);
+		if (HexFileRegion != null)
 		{
-			seRegionData.Dispose();
+			HexFileRegion.Dispose();
 		}
-		void* readHandle = ReadHandle;
-		if (readHandle != (void*)new IntPtr(-1))
+		if (ReadHandle != (void*)new IntPtr(-1))
 		{
-			Module1.CloseHandle(readHandle);
+			Module1.CloseHandle(ReadHandle);
 		}
-		void* readOHandle = ReadOHandle;
-		if (readOHandle != (void*)new IntPtr(-1))
+		if (ReadOHandle != (void*)new IntPtr(-1))
 		{
-			Module1.CloseHandle(readOHandle);
+			Module1.CloseHandle(ReadOHandle);
 		}
-		void* readAsyncHandle = ReadAsyncHandle;
-		if (readAsyncHandle != (void*)new IntPtr(-1))
+		if (ReadAsyncHandle != (void*)new IntPtr(-1))
 		{
-			Module1.CloseHandle(readAsyncHandle);
+			Module1.CloseHandle(ReadAsyncHandle);
 		}
-		void* writeHandle = WriteHandle;
-		if (writeHandle != (void*)new IntPtr(-1))
+		if (WriteHandle != (void*)new IntPtr(-1))
 		{
-			Module1.CloseHandle(writeHandle);
+			Module1.CloseHandle(WriteHandle);
 		}
-		void* writeOHandle = WriteOHandle;
-		if (writeOHandle != (void*)new IntPtr(-1))
+		if (WriteOHandle != (void*)new IntPtr(-1))
 		{
-			Module1.CloseHandle(writeOHandle);
+			Module1.CloseHandle(WriteOHandle);
 		}
 		IDisposable disposable = Interfaces as IDisposable;
 		if (disposable != null)
@@ -253,7 +247,6 @@ public partial class seDevice : IDisposable
 
 	public virtual void DebugMessage(string str, params object[] args)
 	{
-		string.Format(str, args);
 		StringEventArgs e = new StringEventArgs(string.Format(str, args));
 		if (OnDebugMessage != null)
 		{
@@ -437,16 +430,14 @@ public partial class seDeviceMem : seDevice
 
 	private unsafe void ReleaseMemoryResources()
 	{
-		_MEMORY_REGION* ptr = MemoryRegions;
-		if (ptr != null)
+		if (MemoryRegions != null)
 		{
-			Module1.delete((void*)ptr);
+			Module1.delete(MemoryRegions);
 			MemoryRegions = null;
 		}
-		seRegionData seRegionData = MemoryData;
-		if (seRegionData != null)
+		if (MemoryData != null)
 		{
-			seRegionData.Dispose();
+			MemoryData.Dispose();
 			MemoryData = null;
 		}
 	}
@@ -561,7 +552,7 @@ public partial class seDeviceMem : seDevice
 		{
 			return true;
 		}
-		Module1.free((void*)this.DeviceMemory);
+		Module1.free(this.DeviceMemory);
 		this.DeviceMemory = null;
 		return false;
 	}
@@ -623,7 +614,7 @@ public partial class seDeviceMem : seDevice
 			{
 				device.SetData(rec.MinAddress, rec.RegionDataLen, (byte*)data, rec.checkType);
 			}
-			Module1.free((void*)data);
+			Module1.free(data);
 		}
 		if (device == null)
 		{
@@ -747,13 +738,13 @@ public partial class seDeviceMem : seDevice
 			{
 				if ((b2 & num2) != 0)
 				{
-					b |= (byte)((byte)num2);
+					b |= (byte)num2;
 					flag = true;
 				}
 			}
 			else if ((b2 & num2) == 0)
 			{
-				b |= (byte)((byte)num2);
+				b |= (byte)num2;
 			}
 			num2 <<= 1;
 		}
@@ -855,7 +846,7 @@ public partial class seDeviceMem : seDevice
 			this.DebugMessage("Internal error - no device memory loaded\n", new object[0]);
 			return -1;
 		}
-		sbyte* ptr = (sbyte*)((void*)Module1.malloc(256u));
+		sbyte* ptr = (sbyte*)Module1.malloc(256u);
 		if (ptr == null)
 		{
 			this.DebugMessage("Internal error allocating memory\n", new object[0]);
@@ -873,13 +864,13 @@ public partial class seDeviceMem : seDevice
 		if (num < 0)
 		{
 			this.DebugMessage("Internal error reading memory\n", new object[0]);
-			Module1.free((void*)ptr);
+			Module1.free(ptr);
 			return -1;
 		}
 		if (num == 0)
 		{
 			this.DebugMessage("Device respond with zero data\n", new object[0]);
-			Module1.free((void*)ptr);
+			Module1.free(ptr);
 			return -1;
 		}
 		int i = 0;
@@ -888,13 +879,13 @@ public partial class seDeviceMem : seDevice
 			if (this.DeviceMemory[i] != ptr[i])
 			{
 				this.DebugMessage("Memory verify failed\n", new object[0]);
-				Module1.free((void*)ptr);
+				Module1.free(ptr);
 				return i + 1;
 			}
 			i++;
 		}
 		while (i < 256);
-		Module1.free((void*)ptr);
+		Module1.free(ptr);
 		return 0;
 	}
 
@@ -914,16 +905,10 @@ public partial class seDeviceMem : seDevice
 		bool flag = true;
 		foreach (seInterfaceMap current in this.Interfaces)
 		{
-			bool valid;
-			if (current.posInit())
+			if (!current.posInit())
 			{
-				valid = flag;
+				flag = false;
 			}
-			else
-			{
-				valid = false;
-			}
-			flag = valid;
 		}
 		return flag;
 	}
@@ -1033,7 +1018,7 @@ public partial class seDeviceMem : seDevice
 				{
 					return null;
 				}
-				Module1.free((void*)ptr2);
+				Module1.free(ptr2);
 			}
 			b += 1;
 		}
@@ -1128,7 +1113,7 @@ public partial class seDeviceMemEmu : seDeviceMem
 
 	private unsafe void ReleaseEmulatorResources()
 	{
-		Module1.free((void*)this.lastWrite);
+		Module1.free(this.lastWrite);
 		this.Clear();
 	}
 
@@ -1143,7 +1128,7 @@ public partial class seDeviceMemEmu : seDeviceMem
 		this.DebugMessage("Emulated device Erase", new object[0]);
 		foreach (buf_t buf_t in this.memoryList)
 		{
-			Module1.free((void*)buf_t.Data);
+			Module1.free(buf_t.Data);
 			buf_t.Data = null;
 			buf_t.Length = 0u;
 		}

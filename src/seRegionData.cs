@@ -31,14 +31,14 @@ public class seRegionData : IDisposable
 		{
 			do
 			{
-				Module1.free((void*)RegionData[num]);
+				Module1.free(RegionData[num]);
 				RegionData[num] = null;
 				num++;
 			}
 			while (num < RegionCnt);
 		}
-		Module1.delete((void*)Attr);
-		Module1.free((void*)RegionData);
+		Module1.delete(Attr);
+		Module1.free(RegionData);
 	}
 
 	public virtual unsafe byte* GetRegion(byte region)

@@ -18,9 +18,7 @@ namespace evvera
         [return: MarshalAs(UnmanagedType.U1)]
         public bool checkBool([MarshalAs(UnmanagedType.U1)] bool b)
         {
-            bool flag;
-            flag = (byte)((valBool == b) ? 1 : 0) != 0;
-            return flag;
+            return valBool == b;
         }
     }
 }
