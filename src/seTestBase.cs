@@ -2324,24 +2324,15 @@ namespace evvera
         unsafe public virtual seTestStatus_t_ testCheck_DeviceEmpty()
         {
             seTestStatus_t_ r;
-            uint valAaa = this.valCnt;
-            if (valAaa <= 0)
+            if (this.valCnt <= 0)
             {
-                this.Trace(seTestDebugLevel_t.Error, string.Format("Iternal: valCnt must be set \"{0}\"", valAaa));
+                this.Trace(seTestDebugLevel_t.Error, string.Format("Iternal: valCnt must be set \"{0}\"", this.valCnt));
                 return seTestStatus_t_.NotImplemented;
             }
-            byte* b = (byte*)Marshal.AllocHGlobal((int)valAaa);
+            byte* b = (byte*)Marshal.AllocHGlobal((int)this.valCnt);
+            for (int i = 0; i < this.valCnt; i++)
             {
-                int i = 0;
-                if (0 < valAaa)
-                {
-                    do
-                    {
-                        b[i] = 0xFF;
-                        i += 1;
-                    }
-                    while (i < this.valCnt);
-                }
+                b[i] = 0xFF;
             }
             r = this.checkDeviceEmulatorValues("empty", (int)this.valStart, (int)this.valCnt, b);
             if (r == seTestStatus_t_.Pass)
@@ -2353,20 +2344,7 @@ namespace evvera
                 }
             }
             Marshal.FreeHGlobal((IntPtr)b);
-            seTestStatus_t_ State;
-            {
-                seTestStatus_t_ r2;
-                if (r != seTestStatus_t_.Pass)
-                {
-                    r2 = r;
-                }
-                else
-                {
-                    r2 = seTestStatus_t_.Complete;
-                }
-                State = r2;
-            }
-            return State;
+            return (r != seTestStatus_t_.Pass) ? r : seTestStatus_t_.Complete;
         }
         public virtual seTestStatus_t_ testSet_TboxTestString()
         {
@@ -2387,38 +2365,23 @@ namespace evvera
         unsafe public virtual seTestStatus_t_ testCheck_PosTestValue()
         {
             seTestStatus_t_ r;
-            uint valAaa = this.valCnt;
-            if (valAaa <= 0)
+            if (this.valCnt <= 0)
             {
-                this.Trace(seTestDebugLevel_t.Error, string.Format("Iternal: valCnt must be set \"{0}\"", valAaa));
+                this.Trace(seTestDebugLevel_t.Error, string.Format("Iternal: valCnt must be set \"{0}\"", this.valCnt));
                 return seTestStatus_t_.NotImplemented;
             }
-            r = this.checkDevicePosChangedNew("New value", (int)valAaa, true, this.testvalue);
-            seTestStatus_t_ State;
-            {
-                seTestStatus_t_ r2;
-                if (r != seTestStatus_t_.Pass)
-                {
-                    r2 = r;
-                }
-                else
-                {
-                    r2 = seTestStatus_t_.Complete;
-                }
-                State = r2;
-            }
-            return State;
+            r = this.checkDevicePosChangedNew("New value", (int)this.valCnt, true, this.testvalue);
+            return (r != seTestStatus_t_.Pass) ? r : seTestStatus_t_.Complete;
         }
         unsafe public virtual seTestStatus_t_ testCheck_DevicePosTestValueCommon(bool changed)
         {
             seTestStatus_t_ r;
-            uint valAaa = this.valCnt;
-            if (valAaa <= 0)
+            if (this.valCnt <= 0)
             {
-                this.Trace(seTestDebugLevel_t.Error, string.Format("Iternal: valCnt must be set \"{0}\"", valAaa));
+                this.Trace(seTestDebugLevel_t.Error, string.Format("Iternal: valCnt must be set \"{0}\"", this.valCnt));
                 return seTestStatus_t_.NotImplemented;
             }
-            r = this.checkDeviceEmulatorValues("set", (int)this.valStart, (int)valAaa, this.testvalue);
+            r = this.checkDeviceEmulatorValues("set", (int)this.valStart, (int)this.valCnt, this.testvalue);
             if (r == seTestStatus_t_.Pass)
             {
                 r = this.checkDevicePosChangedNew("set", (int)this.valCnt, changed, this.testvalue);
@@ -2440,27 +2403,13 @@ namespace evvera
         unsafe public virtual seTestStatus_t_ testCheck_DeviceTestValue()
         {
             seTestStatus_t_ r;
-            uint valAaa = this.valCnt;
-            if (valAaa <= 0)
+            if (this.valCnt <= 0)
             {
-                this.Trace(seTestDebugLevel_t.Error, string.Format("Iternal: valCnt must be set \"{0}\"", valAaa));
+                this.Trace(seTestDebugLevel_t.Error, string.Format("Iternal: valCnt must be set \"{0}\"", this.valCnt));
                 return seTestStatus_t_.NotImplemented;
             }
-            r = this.checkDeviceEmulatorValues("set", (int)this.valStart, (int)valAaa, this.testvalue);
-            seTestStatus_t_ State;
-            {
-                seTestStatus_t_ r2;
-                if (r != seTestStatus_t_.Pass)
-                {
-                    r2 = r;
-                }
-                else
-                {
-                    r2 = seTestStatus_t_.Complete;
-                }
-                State = r2;
-            }
-            return State;
+            r = this.checkDeviceEmulatorValues("set", (int)this.valStart, (int)this.valCnt, this.testvalue);
+            return (r != seTestStatus_t_.Pass) ? r : seTestStatus_t_.Complete;
         }
         public virtual seTestStatus_t_ testCheck_LabelTestString()
         {
