@@ -163,7 +163,7 @@ public partial class memPos
 		return true;
 	}
 
-	public void NotifyValueChangd()
+	public void NotifyValueChanged()
 	{
 		raise_OnValueChanged(this);
 	}

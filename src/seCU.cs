@@ -396,7 +396,7 @@ using System.Windows.Forms;
                 }
                 for (int i = PosList.Count - 1; i >= 0; i--)
                 {
-                    PosList[i].NotifyValueChangd();
+                    PosList[i].NotifyValueChanged();
                 }
             }
         }

@@ -1060,7 +1060,7 @@ public partial class seDeviceMemEmu : seDeviceMem
 {
 	public string emuName;
 
-	public bool initialzed;
+	public bool initialized;
 
 	public int writeIndex;
 
