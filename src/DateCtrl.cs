@@ -92,7 +92,7 @@ public class DateCtrl : ValueCtrl
     /// <returns></returns>
     public override void SetParent(DateTime val)
     {
-        if (val.Year == (int)(1999))
+        if (val.Year == 1999)
         {
             PickerControl.Value = DateTime.Now;
         }
@@ -115,7 +115,7 @@ public class DateCtrl : ValueCtrl
     /// <returns></returns>
     public override string LabelStr(DateTime val)
     {
-        if (val.Year == (int)(1999))
+        if (val.Year == 1999)
         {
             return "-";
         }

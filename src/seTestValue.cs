@@ -109,7 +109,7 @@ namespace evvera
             for (i = 0; i < valList.Count; ++i)
             {
                 v = (seVal)valList[i];
-                if ((object)v == (object)@in)
+                if (v == @in)
                 {
                     break;
                 }
@@ -271,11 +271,11 @@ namespace evvera
             v_0 = new seVal();
             v_0.devValue = 0;
             v_0.valBool = false;
-            valList.Add((object)v_0);
+            valList.Add(v_0);
             v = new seVal();
             v.devValue = mask;
             v.valBool = true;
-            valList.Add((object)v);
+            valList.Add(v);
             return true;
         }
         public unsafe bool addNum(int @in)
@@ -284,7 +284,7 @@ namespace evvera
             v = new seVal();
             v.devValue = (byte)@in;
             v.valInt = @in;
-            valList.Add((object)v);
+            valList.Add(v);
             return true;
         }
         // can the box show this value
@@ -319,7 +319,7 @@ namespace evvera
             v.valInt = idx;
             v.devValue = dev;
             v.boxString = name;
-            valList.Add((object)v);
+            valList.Add(v);
             return true;
         }
     };
