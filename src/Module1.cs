@@ -96,4 +96,7 @@ public static unsafe class Module1
 
 	[DllImport("user32.dll")]
 	public static extern IntPtr RegisterDeviceNotificationW(IntPtr hRecipient, void* NotificationFilter, uint Flags);
+
+	[DllImport("user32.dll")]
+	public static extern int UnregisterDeviceNotification(IntPtr Handle);
 }

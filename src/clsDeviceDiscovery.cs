@@ -35,6 +35,8 @@ namespace evvera
 
 		private StringEventHandler debugMessageHandler;
 
+		private IntPtr DeviceNotification;
+
 		public event DeviceEventHandler OnNewDevice
 		{
 			[MethodImpl(MethodImplOptions.Synchronized)]
@@ -172,7 +174,8 @@ namespace evvera
 			filter[2] = 0;
 			Module1.HidD_GetHidGuid((Guid*)(filter + 3));
 			filter[7] = 0;
-			return Module1.RegisterDeviceNotificationW(hwnd, filter, 0u) != IntPtr.Zero;
+			DeviceNotification = Module1.RegisterDeviceNotificationW(hwnd, filter, 0u);
+			return DeviceNotification != IntPtr.Zero;
 		}
 
 		public unsafe void DeviceMessageHandler(ref System.Windows.Forms.Message m)
@@ -264,6 +267,11 @@ namespace evvera
 				Module1.delete(DeviceInterfaceData);
 				DeviceInterfaceData = null;
 			}
+			if (DeviceNotification != IntPtr.Zero)
+			{
+				Module1.UnregisterDeviceNotification(DeviceNotification);
+				DeviceNotification = IntPtr.Zero;
+			}
 			if (Devices == null)
 			{
 				return;
@@ -272,6 +280,7 @@ namespace evvera
 			foreach (seDevice current in list)
 			{
 				Devices.Remove(current);
+				current.Dispose();
 			}
 			if (Devices is IDisposable)
 			{

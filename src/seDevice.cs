@@ -440,6 +440,8 @@ public partial class seDeviceMem : seDevice
 			MemoryData.Dispose();
 			MemoryData = null;
 		}
+		Module1.free(DeviceMemory);
+		DeviceMemory = null;
 	}
 
 	public override unsafe void Initialize()
@@ -924,7 +926,7 @@ public partial class seDeviceMem : seDevice
 		{
 			return false;
 		}
-		if (Address > 256u)
+		if (Address > 255u)
 		{
 			return false;
 		}
@@ -943,7 +945,7 @@ public partial class seDeviceMem : seDevice
 		{
 			return false;
 		}
-		if (Address > 256u)
+		if (Address > 255u)
 		{
 			return false;
 		}
@@ -1010,12 +1012,14 @@ public partial class seDeviceMem : seDevice
 						{
 							disposable.Dispose();
 						}
+						Module1.free(ptr2);
 						return null;
 					}
 				}
 				ptr = (byte*)this.MemoryRegions + num;
 				if (!firmware.SetData((uint)(*(int*)(ptr + 1)), (uint)(*(int*)(ptr + 5)), ptr2, b3))
 				{
+					Module1.free(ptr2);
 					return null;
 				}
 				Module1.free(ptr2);

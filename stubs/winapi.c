@@ -36,3 +36,4 @@ int ReadFile(void *h, void *buf, uint32_t n, uint32_t *read, void *ov) { if (rea
 int CloseHandle(void *h) { return 1; }
 
 void *RegisterDeviceNotificationW(void *recipient, void *filter, uint32_t flags) { return (void *)1; }
+int UnregisterDeviceNotification(void *handle) { return 1; }

@@ -90,6 +90,29 @@ public class EmulatorTests
     }
 
     [Fact]
+    public unsafe void MemoryAccessStaysInsideTheSettingsArea()
+    {
+        var form = FormFixture.Connect();
+        byte value;
+        Assert.True(form.devEmu.SetMem(255u, 0x12));
+        Assert.True(form.devEmu.GetMem(255u, &value));
+        Assert.Equal(0x12, value);
+        Assert.False(form.devEmu.SetMem(256u, 0x12));
+        Assert.False(form.devEmu.GetMem(256u, &value));
+        form.Close();
+    }
+
+    [Fact]
+    public void DisposedDiscoveryDisposesItsDevices()
+    {
+        var discovery = new seDeviceDiscovery(1240, 60);
+        var emu = new seDeviceMemEmu("Emu");
+        discovery.AddDevice(emu);
+        discovery.Dispose();
+        Assert.Null(FormFixture.Get<object>(emu, "Interfaces"));
+    }
+
+    [Fact]
     public void WriteOfAnUnchangedDeviceVerifies()
     {
         var form = FormFixture.Connect();
