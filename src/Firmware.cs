@@ -213,6 +213,7 @@ public partial class Firmware
 	public unsafe void LoadFile(string fn)
 	{
 		FileName = fn;
+		recList.Clear();
 		ArrayList bufs = new ArrayList();
 		uint baseAddress = 0u;
 		byte[] buf = null;
@@ -274,6 +275,9 @@ public partial class Firmware
 						break;
 					}
 				}
+				lastErr = 1; // the lines stopped before the end of file record
+				recList.Clear();
+				return;
 			}
 		}
 		catch (IOException)

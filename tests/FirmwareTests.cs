@@ -119,4 +119,23 @@ public class FirmwareTests
         Assert.Equal("Failure: The firmware file used is invalid", Status(form));
         form.Close();
     }
+
+    [Fact]
+    public void AFileThatStopsBeforeItsEndRecordIsInvalid()
+    {
+        string file = HexFile(0x1000, 0x1020);
+        File.WriteAllText(file, File.ReadAllText(file).Replace("\n:101010", "\n\n:101010"));
+        var form = Load(file);
+        Assert.Equal("Failure: The firmware file used is invalid", Status(form));
+        form.Close();
+    }
+
+    [Fact]
+    public void AFileLoadedAgainHoldsItsRecordsOnce()
+    {
+        string file = HexFile(0x1000, 0x1020);
+        var firmware = new Firmware(file);
+        firmware.LoadFile(file);
+        Assert.Single(firmware.recList);
+    }
 }
