@@ -129,7 +129,7 @@ public class BoolCtrlBase : _CtrlRoot
     something comes from the device. */
  public void ResetDisplay()
  {
-  int i,bitmask;
+  int i; long bitmask;
 
   /* Find offset of the mask in case it isn't bit 0-x */
   bitmask = 1;
@@ -169,8 +169,8 @@ public class BoolCtrlBase : _CtrlRoot
     else label.Text = "set";
 
     if(DevValChanged && !DevOrgDef)
-      label.Font = new Font(label.Font, FontStyle.Bold);
-    else
+      { if(label.Font.Style != FontStyle.Bold) label.Font = new Font(label.Font, FontStyle.Bold); }
+    else if(label.Font.Style != FontStyle.Regular)
       label.Font = new Font(label.Font, FontStyle.Regular);
     CompareParent(DevOrg);
     }

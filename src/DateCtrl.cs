@@ -72,7 +72,9 @@ public class DateCtrl : ValueCtrl
             PickerControl.Value = t;
         }
         catch (Exception)
-        { }
+        {
+            return false;
+        }
         return true;
 
     }
@@ -138,7 +140,7 @@ public class DateCtrl : ValueCtrl
         DateTime o;
         switch (dct) {
             case DateCtrlType.Date:
-            if (lo >= 1 && lo <= 31 && mid >= 1 && mid <= 12 && hi <= 99)
+            if (mid >= 1 && mid <= 12 && hi <= 99 && lo >= 1 && lo <= (ulong)DateTime.DaysInMonth((int)(hi + 2000), (int)mid))
             {
                 o = new DateTime((int)(hi + 2000), (int)(mid), (int)(lo));
                 return o;

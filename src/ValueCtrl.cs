@@ -229,7 +229,7 @@ public class ValueCtrl : _CtrlRoot
     {
         int off = 0;
         //find where the mask is offset
-        int x = 1;
+        long x = 1;
         do
         {
             if ((x & (long)valuemask) != 0)
@@ -320,9 +320,10 @@ public class ValueCtrl : _CtrlRoot
                 }
                 if (DevValChanged && !DevOrgDef)
                 {
-                    label.Font = new Font(label.Font, FontStyle.Bold);
+                    if (label.Font.Style != FontStyle.Bold)
+                        label.Font = new Font(label.Font, FontStyle.Bold);
                 }
-                else
+                else if (label.Font.Style != FontStyle.Regular)
                 {
                     label.Font = new Font(label.Font, FontStyle.Regular);
                 }

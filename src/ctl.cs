@@ -489,7 +489,7 @@ public class ComboCtrl : DecimalCtrl
         decimal ret = invalid;
         // If we have a mapping from the index to a value, use it to create
         // the return value
-        if ((index2val!=null)&&(ComboSelector.SelectedIndex < index2val.Count))
+        if ((index2val!=null)&&(ComboSelector.SelectedIndex >= 0)&&(ComboSelector.SelectedIndex < index2val.Count))
         {
             ret = index2val[ComboSelector.SelectedIndex];
         }
@@ -549,10 +549,13 @@ public class ComboCtrl : DecimalCtrl
     public override void Change()
     {
         // Update the parameter field itself
-        ulong val = (ulong)System.Convert.ToByte ( GetParent());
+        decimal parent = GetParent();
+        if (parent < 0)
+            return; // nothing selected
+        ulong val = (ulong)parent;
         // We need to shift this over by the number of bits 
         // specified by the start of the mask.
-        uint bitcount = 1;
+        ulong bitcount = 1;
         int bitdx;
         ulong tmpmask = valuemask;
 
@@ -743,7 +746,7 @@ public class ValueControlBase : _CtrlRoot
     {
         // Get the simple shift value:
         int index;
-        int val = 1;
+        long val = 1;
         for (index = 0; index < 64; index++, val *= 2)
         {
             if ((val & ((long)valuemask)) != 0)
@@ -812,9 +815,10 @@ public class ValueControlBase : _CtrlRoot
                 }
                 if ((DevValChanged == true) && (DevOrgDef != true))
                 {
-                    label.Font = new Font(label.Font, FontStyle.Bold);
+                    if (label.Font.Style != FontStyle.Bold)
+                        label.Font = new Font(label.Font, FontStyle.Bold);
                 }
-                else
+                else if (label.Font.Style != FontStyle.Regular)
                 {
                     label.Font = new Font(label.Font, FontStyle.Regular);
                 }

@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Windows.Forms;
 using evvera;
 using Xunit;
@@ -84,6 +85,69 @@ public class SettingsTests
         Assert.Equal(0x05, mem[0x00]);
         Assert.Equal(0xA5, mem[0x07]);
         Assert.Equal(bcc, mem[0x08]);
+        form.Close();
+    }
+}
+
+public class ControlTests
+{
+    [Fact]
+    public void LabelsKeepTheirFontThroughAnUpdate()
+    {
+        var form = FormFixture.Connect();
+        var labels = new Label[] { form.lblSDRSettingsEMProxDev, FormFixture.Get<Label>(form, "lblCDInputLenDev"),
+            form.lblDESfireApplicationIdDev, FormFixture.Get<Label>(form, "lblDateDev") };
+        var fonts = System.Array.ConvertAll(labels, l => l.Font);
+        FormFixture.Click(form, "btnWrite");
+        for (int i = 0; i < labels.Length; i++)
+            Assert.Same(fonts[i], labels[i].Font);
+        form.Close();
+    }
+
+    [Fact]
+    public void AMaskAboveBit31FindsItsOffset()
+    {
+        var form = FormFixture.Connect();
+        foreach (object ctrl in new object[] { form._BoolCtrls[0], form._ValCtrls[0], form._HexCtrls[0], form._DateCtrls[0] })
+        {
+            var type = ctrl.GetType();
+            while (type.GetField("valuemask", BindingFlags.Instance | BindingFlags.NonPublic) == null)
+                type = type.BaseType;
+            type.GetField("valuemask", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ctrl, 1UL << 40);
+            ctrl.GetType().GetMethod("ResetDisplay").Invoke(ctrl, null);
+            Assert.Equal(40UL, FormFixture.Get<ulong>(ctrl, "valuemaskoffset"));
+        }
+        form.Close();
+    }
+
+    [Fact]
+    public unsafe void DateFieldTakesOnlyRealDates()
+    {
+        var form = FormFixture.Connect();
+        DateCtrl date = form._DateCtrls[0];
+        // 30 February on the device, read when the reader is attached again: the field's default
+        byte* mem = form.devEmu.GetBuf();
+        mem[0x28] = 26;
+        mem[0x29] = 2;
+        mem[0x2A] = 30;
+        FormFixture.Click(form, "miDeviceEmulator");
+        FormFixture.Click(form, "miDeviceEmulator");
+        Assert.Equal(date.LabelStr(System.DateTime.Now), FormFixture.Get<Label>(form, "lblDateDev").Text);
+        Assert.False(date.setValueAsString("no date"));
+        Assert.True(date.setValueAsString("2026-12-12"));
+        form.Close();
+    }
+
+    [Fact]
+    public void ComboWithoutSelectionWritesNothing()
+    {
+        var form = FormFixture.Connect();
+        foreach (string name in new[] { "cbDESfireAuthType", "cbOSDPSpeed" })
+        {
+            var combo = FormFixture.Get<ComboBox>(form, name);
+            combo.SelectedIndex = -1;
+            Assert.False(FormFixture.Get<bool>(combo.Tag, "Changed"));
+        }
         form.Close();
     }
 }
