@@ -165,7 +165,7 @@ namespace evvera
             this.testmax_int = -1;
             this.testmin_int = -1;
             this.testval_int = -1;
-            this.clearTestValues();
+            this.testInternal_Cleanup();
         }
         public virtual void Trace(seTestDebugLevel_t level, string str)
         {
@@ -1297,6 +1297,7 @@ namespace evvera
                 this.stepExecCount += 1;
                 if (State == seTestStatus_t_.Complete)
                 {
+                    this.stepRetries = 0;
                     stepTest = this.NextStep();
                     if (stepTest == null)
                     {
@@ -1348,6 +1349,7 @@ namespace evvera
             switch (State)
             {
                 case seTestStatus_t_.Complete:
+                    this.stepRetries = 0;
                     return State;
                 case seTestStatus_t_.TimedOut:
                     this.stepIdx = this.stepIdx - 1;
@@ -1607,7 +1609,7 @@ namespace evvera
         }
         public virtual seTestStatus_t_ testRemoveDeviceEmulator()
         {
-            if (this.uiForm.statusLabel.Text.IndexOf("No devices connected") > 0)
+            if (this.uiForm.statusLabel.Text.IndexOf("No devices connected") >= 0)
             {
                 this.Trace(seTestDebugLevel_t.Debug, "Device not present");
                 return seTestStatus_t_.Complete;
@@ -2020,7 +2022,7 @@ namespace evvera
         }
         public virtual seTestStatus_t_ testCheckDesfireKeyNumLabelNewVal()
         {
-            if (Convert.ToUInt16(this.ValueLabel.Text) != this.valTest)
+            if (!ushort.TryParse(this.ValueLabel.Text, out ushort shown) || shown != this.valTest)
             {
                 if (!this.stepRetriesExceeded())
                 {

@@ -16,6 +16,27 @@ public class SelfTestTests
     }
 
     [Fact]
+    public void EachStepHasItsOwnRetries()
+    {
+        var form = FormFixture.Start(true);
+        var test = new evvera.seTestBase(form);
+        for (int step = 0; step < 5; step++)
+        {
+            bool waited = false;
+            test.stepList.Add(new evvera.seTestBase.testStep_t_(() =>
+            {
+                if (waited)
+                    return evvera.seTestStatus_t_.Complete;
+                waited = true;
+                return evvera.seTestStatus_t_.TimedOut;
+            }));
+        }
+        test.testInit();
+        Assert.Equal(evvera.seTestStatus_t_.Pass, test.RunTest());
+        form.Close();
+    }
+
+    [Fact]
     public void FindFirstStartsAtTheFirstValueTheBoxCanShow()
     {
         var value = new evvera.seTestValue { valType = evvera.seValType_t_.numbox, NumberInput = new NumericUpDown { Maximum = 10 } };
