@@ -831,7 +831,7 @@ namespace evvera
 
         private void miSave_Click(object sender, EventArgs e)
         {
-            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            using SaveFileDialog saveFileDialog = new SaveFileDialog();
             if (miSave.Available)
             {
                 saveFileDialog.Filter = "json files (*.json)|*.json|All files (*.*)|*.*";
@@ -848,7 +848,7 @@ namespace evvera
 
         private void miOpen_Click(object sender, EventArgs e)
         {
-            OpenFileDialog openFileDialog = new OpenFileDialog();
+            using OpenFileDialog openFileDialog = new OpenFileDialog();
             if (miOpen.Available)
             {
                 openFileDialog.Filter = "json files (*.json)|*.json|All files (*.*)|*.*";
